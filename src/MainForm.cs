@@ -2511,6 +2511,9 @@ namespace BelveVik
 		/// </summary>
 		private void SetOrderCodeAndTypeDesignation()
 		{
+			if (softStartersListView.SelectedItems.Count != 1)
+				return;
+
 			ISoftstarterFamily family = (ISoftstarterFamily)softStartersListView.SelectedItems[0].Tag;
 
 			if (supplyVoltageComboBox.Enabled == false)

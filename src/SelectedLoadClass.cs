@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using BelveVik.GlobalDefinitions;
-using CustomGraphics;
 
 namespace BelveVik 
 {

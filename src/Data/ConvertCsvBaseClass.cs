@@ -28,9 +28,8 @@ namespace BelveVik.Data
 
         protected string GetDirectoryFromFullPath(string fullPath)
         {
-            // Keeps the trailing backslash so a file name can be appended directly. With no
-            // backslash this returns an empty string.
-            return fullPath.Substring(0, fullPath.LastIndexOf("\\") + 1);
+            // Keeps a trailing separator so a file name can be appended directly.
+            return Path.GetDirectoryName(fullPath) + Path.DirectorySeparatorChar;
         }
 
         /// <summary>

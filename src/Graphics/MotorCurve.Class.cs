@@ -68,7 +68,7 @@ namespace BelveVik.Graphics
             this.Refresh();
         }
 
-        public void DefineTorqueCurveAttributes(Data.SelectedMotorClass selectedMotor)
+        public void DefineTorqueCurveAttributes(SelectedMotorClass selectedMotor)
         {
             Point point1 = new Point(torquePointsDOL[StaticClass.NumberOfPoints].X - 8, ratedTorqueY);
             Point point2 = new Point(torquePointsDOL[StaticClass.NumberOfPoints].X + 8, ratedTorqueY);

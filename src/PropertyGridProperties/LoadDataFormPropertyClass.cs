@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Resources;
 using BelveVik.ResourceFiles.LoadDataForm;
-using BelveVik.GlobalDefinitions;
 
 
 namespace BelveVik.PropertyGridProperties
