@@ -145,6 +145,7 @@ namespace BelveVik
 
         internal void SetSelectedLoad(int selectedLoadIndex)
         {
+            FindLoad(((DictionaryEntry)typeOfLoadDataSoruce[selectedLoadIndex]).Key.ToString());
         }
 
         #endregion Public methods

@@ -1214,12 +1214,12 @@ namespace BelveVik
 			if (!ProjectClass.ValidateInputData())
 				return;
 
-			// Only a motor that was not picked from the list or edited (manufacturer hidden) is
+			// Only a motor that was not picked from the list or edited (no manufacturer) is
 			// looked up in the catalogue by poles and power. Each change of the frequency text
 			// raises SelectedIndexChanged. So when another frequency is chosen, the lookup runs at
 			// 50 Hz and the restore afterwards rescales the newly found motor to the chosen
 			// frequency.
-			if (!manufacturerLabel.Visible)
+			if (manufacturerTextBox.Text == "")
 			{
 				string frequncyRestore = frequencyComboBox.Text;
 				frequencyComboBox.Text = "50";
@@ -1502,7 +1502,7 @@ namespace BelveVik
 			int pULevel = 50;
 			bool userEditedMotor = false;
 
-			if (manufacturerLabel.Visible)
+			if (manufacturerTextBox.Text != "")
 				userEditedMotor = true;
 
 			// TryParse writes 0 on failure, so an empty starts box saves 0, not -1. On load, 0 and
@@ -1558,11 +1558,12 @@ namespace BelveVik
 			// lookup, which would replace the motor just loaded. The manufacturer label is still
 			// hidden here after InitProject.
 			noOfPolesComboBox.SelectedIndexChanged -= new EventHandler(noOfPolesComboBox_SelectedIndexChanged);
-			ratedPowerTextBox.TextChanged -= new EventHandler(ratedPowerTextBox_TextChanged);
+			ratedPowerTextBox.Validated -= new EventHandler(ratedPowerTextBox_TextChanged);
 
 			manufacturerTextBox.Text = project.MotorManufacturer;
 			typeDesignationTextBox.Text = project.MotorTypeDesignation;
 			noOfPolesComboBox.Text = project.SelectedMotor.MotorProperties.Poles.ToString();
+			ProjectClass.NumberOfPoles = project.SelectedMotor.MotorProperties.Poles;
 			ratedPowerTextBox.Text = project.SelectedMotor.MotorProperties.RtdPower.ToString();
 
 			// The saved power is written into the motor data and ProjectClass through direct
@@ -1604,6 +1605,8 @@ namespace BelveVik
 			// Refreshed so a user-edited entry exists before the saved index is selected.
 			FillTypeOfLoadComboBox();
 			typeOfLoadComboBox.SelectedIndex = project.SelectedLoadIndex;
+			if (loads.SelectedLoad != null)
+				loads.SelectedLoad.LoadShaftSpeed = project.LoadShaftSpeed;
 
 			loadTorqueAtRatedSpeedTextBox.Text = project.PowerInService.ToString();
 			// -1 means no value was saved; the text from the load selection stays.
@@ -1627,7 +1630,7 @@ namespace BelveVik
 			byPassContactorCheckBox.Checked = project.ByPassContactor;
 
 			noOfPolesComboBox.SelectedIndexChanged += new EventHandler(noOfPolesComboBox_SelectedIndexChanged);
-			ratedPowerTextBox.TextChanged += new EventHandler(ratedPowerTextBox_TextChanged);
+			ratedPowerTextBox.Validated += new EventHandler(ratedPowerTextBox_TextChanged);
 
 			// Restored last so no handler above overwrites it. The text box is refreshed from it
 			// when the calculation tab is shown.
