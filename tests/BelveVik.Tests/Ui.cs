@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using BelveVik.Properties;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BelveVik.Tests
+{
+    /// <summary>
+    /// Drives the program's forms as a user would: reads their controls and runs their handlers,
+    /// and answers the modal windows (message boxes, dialogs) that a handler opens.
+    /// </summary>
+    static class Ui
+    {
+        const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>
+        /// The test host, not the exe, is the program's startup folder here, so the path settings
+        /// point from there to the databases and template that the build put beside the tests.
+        /// </summary>
+        static Ui()
+        {
+            string up = "";
+            for (DirectoryInfo dir = new DirectoryInfo(Application.StartupPath); dir.Parent != null; dir = dir.Parent)
+                up += "../";
+            Output = AppDomain.CurrentDomain.BaseDirectory;
+            string output = up + Output.TrimStart('/').TrimEnd('/') + "/";
+            Settings.Default["DatabasePath"] = output + "Data/";
+            Settings.Default["SoftstarterModulePath"] = output + "Modules/";
+            Settings.Default["ReportTemplateFullPath"] = output + "Report/Template.dot";
+        }
+
+        public static readonly string Output;
+
+        public static MainForm Start(params string[] args)
+        {
+            MainForm form = new MainForm(args);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static T Get<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, Members);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+                PropertyInfo property = type.GetProperty(name, Members);
+                if (property != null)
+                    return (T)property.GetValue(owner, null);
+            }
+            throw new MissingMemberException(owner.GetType().Name, name);
+        }
+
+        public static object Call(object owner, string method, params object[] args)
+        {
+            try
+            {
+                return owner.GetType().GetMethod(method, Members).Invoke(owner, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>Runs a control's event handler, as a click or a change does.</summary>
+        public static void Raise(object form, string handler)
+        {
+            Call(form, handler, form, EventArgs.Empty);
+        }
+
+        public static void Select(ComboBox combo, string text)
+        {
+            int index = combo.FindStringExact(text);
+            Assert.True(index >= 0, text + " is not in " + combo.Name);
+            combo.SelectedIndex = index;
+        }
+
+        /// <summary>
+        /// Runs action; each modal window it opens is handed to answer (default: closed) and its
+        /// title recorded. Returns the titles of the windows seen.
+        /// </summary>
+        public static List<Form> Modal(Action action, Action<Form> answer = null)
+        {
+            List<Form> seen = new List<Form>();
+            List<Form> before = new List<Form>();
+            foreach (Form f in Application.OpenForms)
+                before.Add(f);
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (before.Contains(f) || seen.Contains(f) || !f.Visible || !f.Modal)
+                        continue;
+                    seen.Add(f);
+                    if (answer != null)
+                        answer(f);
+                    if (!f.IsDisposed && f.Visible)
+                        f.Close();
+                    break;
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return seen;
+        }
+    }
+}
