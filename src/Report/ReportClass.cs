@@ -119,7 +119,7 @@ namespace BelveVik.Report
         private void SetBookmarkValue(string bookmarkName, Bitmap value)
         {
             // Save picture as temp. Word can insert picture only form file.
-            string filePath = Application.StartupPath + "\\picture.png";
+            string filePath = Path.Combine(Application.StartupPath, "picture.png");
             // A fixed file name in the startup folder is overwritten on each call and deleted once
             // the picture is inserted.
             value.Save(filePath, ImageFormat.Png);

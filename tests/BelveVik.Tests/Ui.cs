@@ -76,6 +76,31 @@ namespace BelveVik.Tests
             Call(form, handler, form, EventArgs.Empty);
         }
 
+        /// <summary>Chooses a load in the type-of-load combo by its database name.</summary>
+        public static void SelectLoad(MainForm form, string name)
+        {
+            ComboBox combo = Get<ComboBox>(form, "typeOfLoadComboBox");
+            for (int i = 0; i < combo.Items.Count; i++)
+                if (((System.Collections.DictionaryEntry)combo.Items[i]).Key.ToString() == name)
+                    combo.SelectedIndex = i;
+            Assert.Equal(name, ((System.Collections.DictionaryEntry)combo.SelectedItem).Key);
+        }
+
+        public static void ShowTab(MainForm form, string tab)
+        {
+            Get<TabControl>(form, "mainTabControl").SelectedTab = Get<TabPage>(form, tab);
+            Application.DoEvents();
+        }
+
+        /// <summary>The result tab's rows: family column and type column.</summary>
+        public static List<string> Rows(MainForm form)
+        {
+            List<string> rows = new List<string>();
+            foreach (ListViewItem item in Get<ListView>(form, "softStartersListView").Items)
+                rows.Add(item.SubItems[0].Text + ": " + item.SubItems[1].Text);
+            return rows;
+        }
+
         public static void Select(ComboBox combo, string text)
         {
             int index = combo.FindStringExact(text);
