@@ -120,15 +120,20 @@ namespace BelveVik.Tests
                 before.Add(f);
             Timer timer = new Timer();
             timer.Interval = 200;
+            bool busy = false;
             timer.Tick += delegate
             {
+                if (busy)
+                    return;
                 foreach (Form f in Application.OpenForms)
                 {
                     if (before.Contains(f) || seen.Contains(f) || !f.Visible || !f.Modal)
                         continue;
                     seen.Add(f);
+                    busy = true;
                     if (answer != null)
                         answer(f);
+                    busy = false;
                     if (!f.IsDisposed && f.Visible)
                         f.Close();
                     break;
