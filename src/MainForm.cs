@@ -2958,6 +2958,19 @@ namespace BelveVik
 			Help.ShowHelp(this, HelpProvider.HelpNamespace);
 		}
 
+		/// <summary>
+		/// Under Mono the HelpProvider answers F1 with a tool tip only, so F1 opens the help file
+		/// here, as the HelpProvider does on Windows.
+		/// </summary>
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			if (keyData != Keys.F1)
+				return base.ProcessCmdKey(ref msg, keyData);
+
+			Help.ShowHelp(this, HelpProvider.HelpNamespace);
+			return true;
+		}
+
 		private void previousButton_Click(object sender, EventArgs e)
 		{
 			if (mainTabControl.SelectedTab == inputTabPage)
