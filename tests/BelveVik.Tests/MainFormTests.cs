@@ -94,9 +94,7 @@ namespace BelveVik.Tests
         [Fact]
         public void CalculationTabShowsTheStartAndRecomputesFromTheRelativeCurrent()
         {
-            MainForm form = Ui.Start();
-            Ui.SelectLoad(form, "Centrifugal fan");
-            Ui.ShowTab(form, "calcTabPage");
+            MainForm form = Ui.StartOn("calcTabPage", "Centrifugal fan");
 
             double time = double.Parse(Ui.Get<TextBox>(form, "startingTimeTextBox").Text);
             Assert.InRange(time, 5, 15);
@@ -119,9 +117,7 @@ namespace BelveVik.Tests
         [Fact]
         public void ResultTabListsSixStartersAndApplyUsesTheInputs()
         {
-            MainForm form = Ui.Start();
-            Ui.SelectLoad(form, "Centrifugal fan");
-            Ui.ShowTab(form, "resultTabPage");
+            MainForm form = Ui.StartOn("resultTabPage", "Centrifugal fan");
 
             var rows = Ui.Rows(form);
             Assert.Equal(6, rows.Count);
@@ -142,9 +138,7 @@ namespace BelveVik.Tests
         [Fact]
         public void PickedStarterGetsItsOrderCodeFromSupplyVoltageAndFaultContact()
         {
-            MainForm form = Ui.Start();
-            Ui.SelectLoad(form, "Centrifugal fan");
-            Ui.ShowTab(form, "resultTabPage");
+            MainForm form = Ui.StartOn("resultTabPage", "Centrifugal fan");
             ListView list = Ui.Get<ListView>(form, "softStartersListView");
             ComboBox supply = Ui.Get<ComboBox>(form, "supplyVoltageComboBox");
             ComboBox fault = Ui.Get<ComboBox>(form, "faultContactComboBox");

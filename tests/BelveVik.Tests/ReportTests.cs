@@ -10,9 +10,7 @@ namespace BelveVik.Tests
         [Fact]
         public void ReportHoldsTheProjectTheChosenStarterAndBothCurves()
         {
-            MainForm form = Ui.Start();
-            Ui.SelectLoad(form, "Centrifugal fan");
-            Ui.ShowTab(form, "resultTabPage");
+            MainForm form = Ui.StartOn("resultTabPage", "Centrifugal fan");
             ListView list = Ui.Get<ListView>(form, "softStartersListView");
             list.Items[0].Selected = true;
             Ui.Get<ComboBox>(form, "supplyVoltageComboBox").SelectedIndex = 1;

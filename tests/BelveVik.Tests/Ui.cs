@@ -76,6 +76,15 @@ namespace BelveVik.Tests
             Call(form, handler, form, EventArgs.Empty);
         }
 
+        /// <summary>Starts the program, chooses the load and shows the tab.</summary>
+        public static MainForm StartOn(string tab, string load)
+        {
+            MainForm form = Start();
+            SelectLoad(form, load);
+            ShowTab(form, tab);
+            return form;
+        }
+
         /// <summary>Chooses a load in the type-of-load combo by its database name.</summary>
         public static void SelectLoad(MainForm form, string name)
         {
@@ -92,12 +101,17 @@ namespace BelveVik.Tests
             Application.DoEvents();
         }
 
-        /// <summary>The result tab's rows: family column and type column.</summary>
+        /// <summary>The result tab's rows, columns separated by "|".</summary>
         public static List<string> Rows(MainForm form)
         {
             List<string> rows = new List<string>();
             foreach (ListViewItem item in Get<ListView>(form, "softStartersListView").Items)
-                rows.Add(item.SubItems[0].Text + ": " + item.SubItems[1].Text);
+            {
+                string row = "";
+                foreach (ListViewItem.ListViewSubItem column in item.SubItems)
+                    row += column.Text + "|";
+                rows.Add(row);
+            }
             return rows;
         }
 
