@@ -1555,8 +1555,8 @@ namespace BelveVik
 			motors.IsDefaultMotorSelected = false;
 
 			// Detached so that writing the saved poles into the combo does not run a catalogue
-			// lookup, which would replace the motor just loaded. The manufacturer label is still
-			// hidden here after InitProject.
+			// lookup, which would replace the motor just loaded. The manufacturer text is still
+			// empty here after InitProject.
 			noOfPolesComboBox.SelectedIndexChanged -= new EventHandler(noOfPolesComboBox_SelectedIndexChanged);
 			ratedPowerTextBox.Validated -= new EventHandler(ratedPowerTextBox_TextChanged);
 
@@ -1927,7 +1927,7 @@ namespace BelveVik
 
 			if (result == DialogResult.OK)
 			{
-				// The manufacturer label is made visible before the poles and power texts are set.
+				// The manufacturer is shown before the poles and power texts are set.
 				// Their handlers reach UpdateAfterMotorChange, which would otherwise replace the
 				// chosen motor with a catalogue lookup.
 				manufacturerLabel.Visible = true;
@@ -2096,7 +2096,7 @@ namespace BelveVik
 						return;
 
 					// Shown before the poles and power texts change, for the same reason as in
-					// selectMotorButton_Click: a visible label stops UpdateAfterMotorChange from
+					// selectMotorButton_Click: a manufacturer text stops UpdateAfterMotorChange from
 					// doing a catalogue lookup.
 					manufacturerLabel.Visible = true;
 					manufacturerTextBox.Visible = true;
