@@ -19,6 +19,8 @@ namespace BelveVik.Tests
             Assert.Equal(11, motors.SelectedMotor.MotorData.RtdPower);
             Assert.Same(Ui.Get<TabPage>(form, "inputTabPage"), Ui.Get<TabControl>(form, "mainTabControl").SelectedTab);
             Assert.Equal("No load", Ui.Get<ComboBox>(form, "typeOfLoadComboBox").Text);
+            Assert.True(Ui.ColouredPixels(Ui.Get<Panel>(form, "motorCurvePanel")) > 100);
+            Assert.Equal(0, Ui.ColouredPixels(Ui.Get<Panel>(form, "loadCurvePanel")));
             form.Close();
         }
 
@@ -85,6 +87,7 @@ namespace BelveVik.Tests
             Assert.Equal(inertia.ToString("0.00"), Ui.Get<TextBox>(form, "loadShaftTextBox").Text);
             Assert.Equal(inertia.ToString("0.00"), Ui.Get<TextBox>(form, "motorShaftTextBox").Text);
             Assert.False(Ui.Get<TextBox>(form, "loadTorqueAtRatedSpeedTextBox").ReadOnly);
+            Assert.True(Ui.ColouredPixels(Ui.Get<Panel>(form, "loadCurvePanel")) > 100);
 
             Ui.Get<TextBox>(form, "loadTorqueAtRatedSpeedTextBox").Text = "150";
             Assert.Equal("100", Ui.Get<TextBox>(form, "loadTorqueAtRatedSpeedTextBox").Text);
@@ -101,6 +104,8 @@ namespace BelveVik.Tests
             Assert.Equal("4.0", Ui.Get<TextBox>(form, "relativeCurrentTextBox").Text);
             Assert.StartsWith("The minimum allowed starting time is:", Ui.Get<Label>(form, "minimumStartingTimeLabel").Text);
             Assert.False(Ui.Get<Label>(form, "motorWillNotStartLabel").Visible);
+            Assert.True(Ui.ColouredPixels(Ui.Get<Panel>(form, "torquePanel")) > 100);
+            Assert.True(Ui.ColouredPixels(Ui.Get<Panel>(form, "currentPanel")) > 100);
             double current = double.Parse(Ui.Get<TextBox>(form, "absoluteCurrentTextBox").Text);
 
             TextBox relative = Ui.Get<TextBox>(form, "relativeCurrentTextBox");

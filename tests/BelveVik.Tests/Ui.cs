@@ -76,6 +76,24 @@ namespace BelveVik.Tests
             Call(form, handler, form, EventArgs.Empty);
         }
 
+        /// <summary>Counts the pixels of a panel that are drawn in colour (neither grey nor white).</summary>
+        public static int ColouredPixels(Control panel)
+        {
+            int count = 0;
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(panel.Width, panel.Height))
+            {
+                panel.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, panel.Width, panel.Height));
+                for (int x = 0; x < bitmap.Width; x += 2)
+                    for (int y = 0; y < bitmap.Height; y += 2)
+                    {
+                        System.Drawing.Color c = bitmap.GetPixel(x, y);
+                        if (c.R != c.G || c.G != c.B)
+                            count++;
+                    }
+            }
+            return count;
+        }
+
         /// <summary>Starts the program, chooses the load and shows the tab.</summary>
         public static MainForm StartOn(string tab, string load)
         {
