@@ -141,8 +141,8 @@ namespace BelveVik.Tests
         }
 
         /// <summary>
-        /// Runs action; each modal window it opens is handed to answer (default: closed) and its
-        /// title recorded. Returns the titles of the windows seen.
+        /// Runs action; each modal window it opens is handed to answer (default: closed) and the
+        /// window recorded. Returns the windows seen.
         /// </summary>
         public static List<Form> Modal(Action action, Action<Form> answer = null)
         {
