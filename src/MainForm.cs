@@ -1494,6 +1494,7 @@ namespace BelveVik
 				return;
 
 			SaveProject(openFileDialog.FileName);
+			workingProjectFileName = openFileDialog.FileName;
 		}
 
 		private void SaveProject(string fileName)
@@ -1518,14 +1519,15 @@ namespace BelveVik
 
 		/// <summary>
 		/// A missing file is ignored silently. The form is reset before reading, so a failed read
-		/// leaves defaults. The file name is already kept for Save.
+		/// leaves defaults with no file name, and Save asks for one. The file name is kept for Save
+		/// once the file has been read.
 		/// </summary>
 		private void LoadProject(string fileName)
 		{
 			if (File.Exists(fileName) == false)
 				return;
 
-			workingProjectFileName = fileName;
+			workingProjectFileName = string.Empty;
 
 			InitProject();
 
@@ -1540,6 +1542,7 @@ namespace BelveVik
 			{
 				return;					// Just abort the loading process
 			}
+			workingProjectFileName = fileName;
 
 			maxAmbientTemperatureTextBox.Text = project.AmbientTemperature.ToString();
 			maxAltitudeTextBox.Text = project.MaxAltitude.ToString();
@@ -1951,9 +1954,11 @@ namespace BelveVik
 				// frequencyRatio value must be the default of 50 Hz because nothing else is known about the
 				// frequency that the motor as been selected for
 				savedFrequencyRatio = motors.FrequencyRatio;
-				// Held at chosen frequency / 50 only while the form refreshes; 60 Hz gives 1.2.
+				// Held at chosen frequency / 50 only while the chosen motor's speed is brought to the
+				// chosen frequency, as the list showed it, and the form refreshes; 60 Hz gives 1.2.
 				// The saved ratio is put back afterwards.
 				motors.FrequencyRatio = (decimal)ProjectClass.ToNullableInt(frequencyComboBox.Text).Value / 50;
+				motors.SelectedMotor.MotorData.RtdSpeed400 = MotorClass.GetMotorSpeed2(motors.SelectedMotor.MotorData.RtdSpeed400, motors.FrequencyRatio);
 				VoltageOrFrequenceChanged();
 
 				UpdateAfterMotorChange();		// Should be obsolete but is safe
@@ -2402,11 +2407,18 @@ namespace BelveVik
 		/// </summary>
 		private void editLoadButton_Click(object sender, EventArgs e)
 		{
+			// The curve editor replaces the selected and user-edited load, so both are kept here
+			// and put back when the dialog is cancelled, however it is closed.
+			SelectedLoadClass selectedLoadSave = loads.SelectedLoad, userEditedLoadSave = loads.UserEditedLoad;
 			LoadDataForm loadDialog = new LoadDataForm(motors, loads, typeOfLoadComboBox.SelectedIndex);
 			DialogResult result = loadDialog.ShowDialog(this);
 
 			if (result == DialogResult.Cancel)
+			{
+				loads.SelectedLoad = selectedLoadSave;
+				loads.UserEditedLoad = userEditedLoadSave;
 				return;
+			}
 
 			typeOfLoadComboBox.SelectedIndexChanged -= new EventHandler(typeOfLoadComboBox_SelectedIndexChanged);
 			typeOfLoadComboBox.DataSource = loads.TypeOfLoadDataSoruce;
@@ -2930,6 +2942,7 @@ namespace BelveVik
 		{
 			mainTabControl.SelectedTab = inputTabPage;
 			InitProject();
+			workingProjectFileName = string.Empty;
 		}
 
 		private void languageComboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -2990,7 +3003,8 @@ namespace BelveVik
 		}
 
 		/// <summary>
-		/// Only LoadProject sets the name, so Save keeps asking until a project has been opened.
+		/// LoadProject and Save As set the name and New project clears it, so Save asks for a name
+		/// until a project has been opened or saved.
 		/// </summary>
 		private void saveToolStripMenuItem_Click(object sender, EventArgs e)
 		{

@@ -105,7 +105,8 @@ namespace BelveVik.Load
         private void cancelButton_Click(object sender, EventArgs e)
         {
             // Restores the curve snapshot taken before the editor was opened. If there is no
-            // snapshot, nothing is restored.
+            // snapshot, nothing is restored. The selected and user-edited load that the editor
+            // replaced are put back by the caller, MainForm.editLoadButton_Click.
             if (this.userDefinedCurveSave != null)
             {
                 loads.UserEditedTypeCurve = (LoadTypeCurveType)this.userDefinedCurveSave.Clone();
@@ -167,7 +168,8 @@ namespace BelveVik.Load
             if(result == DialogResult.Cancel)
             {
                 // The editor was cancelled, so the snapshot is dropped and a later Cancel here
-                // does not overwrite the curve.
+                // does not overwrite the curve. The loads it replaced are put back only when this
+                // form is cancelled too.
                 this.userDefinedCurveSave = null;
                 return;
             }

@@ -261,8 +261,8 @@ namespace BelveVik.Report
 
             // work arround for service factor
             SetBookmarkValue("General_ServiceFactor", "100");
-            // OnFactor is a fraction shown as a truncated percent, e.g. 0.457 gives 45.
-            SetBookmarkValue("General_IntermittenceFactor", (int)(familyInfo.InputProperties.OnFactor * 100));
+            // OnFactor is a fraction shown as a rounded percent, e.g. 0.57 gives 57.
+            SetBookmarkValue("General_IntermittenceFactor", (int)Math.Round(familyInfo.InputProperties.OnFactor * 100));
             SetBookmarkValue("General_NumberOfStarts", familyInfo.OutputProperties.NumberOfStarts);
         }
 

@@ -43,6 +43,19 @@ namespace BelveVik.Tests
             Assert.Equal("", Ui.Get<TextBox>(form, "manufacturerTextBox").Text);
             Assert.True(motors.IsDefaultMotorSelected);
             Assert.True(Ui.Get<ComboBox>(form, "noOfPolesComboBox").Enabled);
+
+            // At 60 Hz the chosen motor gets the speed and torque that the list showed for it.
+            Ui.Select(Ui.Get<ComboBox>(form, "frequencyComboBox"), "60");
+            string[] listed = null;
+            Ui.Modal(() => Ui.Raise(form, "selectMotorButton_Click"), dialog =>
+            {
+                foreach (ListViewItem item in Ui.Get<ListView>(dialog, "motorsListView").Items)
+                    if (item.Selected = item.Text == "15")
+                        listed = new[] { item.SubItems[2].Text, item.SubItems[4].Text };
+                Ui.Raise(dialog, "okButton_Click");
+            });
+            Assert.Equal(listed, new[] { motors.SelectedMotor.MotorData.RtdSpeed400.ToString(), motors.SelectedMotor.MotorData.RtdTn.ToString("0.#") });
+            Assert.NotEqual(motors.SelectedMotor.MotorData.RtdSpeed400Org, motors.SelectedMotor.MotorData.RtdSpeed400);
             form.Close();
         }
 
@@ -91,6 +104,25 @@ namespace BelveVik.Tests
             MainForm form = Ui.Start();
             LoadClass loads = Ui.Get<LoadClass>(form, "loads");
             Ui.SelectLoad(form, "Centrifugal fan");
+            SelectedLoadClass fan = loads.SelectedLoad;
+            Ui.ShowTab(form, "calcTabPage");
+            string fanTime = Ui.Get<TextBox>(form, "startingTimeTextBox").Text;
+            Ui.ShowTab(form, "inputTabPage");
+
+            // A template curve taken in the editor, then Load data cancelled: the fan stays.
+            Ui.Modal(() => Ui.Raise(form, "editLoadButton_Click"), dialog =>
+            {
+                Ui.Modal(() => Ui.Raise(dialog, "editButton_Click"), editor =>
+                {
+                    Ui.Raise(editor, "curve1Button_Click");
+                    Ui.Raise(editor, "okButton_Click");
+                });
+                Ui.Raise(dialog, "cancelButton_Click");
+            });
+            Assert.Same(fan, loads.SelectedLoad);
+            Ui.ShowTab(form, "calcTabPage");
+            Assert.Equal(fanTime, Ui.Get<TextBox>(form, "startingTimeTextBox").Text);
+            Ui.ShowTab(form, "inputTabPage");
 
             Ui.Modal(() => Ui.Raise(form, "editLoadButton_Click"), dialog =>
             {
@@ -153,38 +185,31 @@ namespace BelveVik.Tests
         }
 
         [Fact]
-        public void ChangeLanguageListsCultureFoldersAndRebuildsTheWindow()
+        public void ChangeLanguageListsSwedishAndRebuildsTheWindowInIt()
         {
-            MainForm form = Ui.Start();
-            var names = new List<string>();
-            try
+            Ui.WithSwedish(() =>
             {
+                MainForm form = Ui.Start();
+                var names = new List<string>();
                 Ui.Modal(() => Ui.Raise(form, "changeLanguageToolStripMenuItem_Click"), dialog =>
                 {
                     ListView list = Ui.Get<ListView>(dialog, "languageListView");
                     foreach (ListViewItem item in list.Items)
                         names.Add(((System.Globalization.CultureInfo)item.Tag).Name);
-                    list.Items[names.IndexOf("de")].Selected = true;
+                    list.Items[names.IndexOf("sv")].Selected = true;
                     Ui.Raise(dialog, "okButton_Click");
                 });
 
                 Assert.Equal("", names[0]);
-                Assert.Equal(new DirectoryInfo(Application.StartupPath).GetDirectories("de").Length, names.FindAll(n => n == "de").Count);
                 Assert.Equal(DialogResult.Retry, form.DialogResult);
-                Assert.Equal("de", Settings.Default.ApplicationLanguage);
+                Assert.Equal("sv", Settings.Default.ApplicationLanguage);
 
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(Settings.Default.ApplicationLanguage);
                 MainForm rebuilt = Ui.Start();
-                Assert.Equal("Input data", Ui.Get<TabPage>(rebuilt, "inputTabPage").Text);
+                Assert.Equal("Indata", Ui.Get<TabPage>(rebuilt, "inputTabPage").Text);
+                Assert.Equal("Ingen last", Ui.Get<ComboBox>(rebuilt, "typeOfLoadComboBox").Text);
                 rebuilt.Close();
-            }
-            finally
-            {
-                Settings.Default.ApplicationLanguage = "en";
-                Settings.Default.ReportLanguage = "en";
-                Settings.Default.Save();
-                System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en");
-            }
+            });
         }
 
         [Fact]

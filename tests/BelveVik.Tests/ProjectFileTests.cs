@@ -59,12 +59,27 @@ namespace BelveVik.Tests
 
             Ui.Get<TextBox>(opened, "maxAmbientTemperatureTextBox").Text = "35";
             Ui.Raise(opened, "saveToolStripMenuItem_Click");
+
+            // After Save As, Save writes into the new file; after New project it asks for a name.
+            string savedAs = Path.Combine(Path.GetTempPath(), "BelveVikSavedAs.ppx");
+            File.Delete(savedAs);
+            Ui.Modal(() => Ui.Raise(opened, "saveAsToolStripMenuItem_Click"), dialog => Ui.ChooseFile(dialog, savedAs));
+            byte[] first = File.ReadAllBytes(file);
+            Ui.Get<TextBox>(opened, "maxAmbientTemperatureTextBox").Text = "45";
+            Ui.Raise(opened, "saveToolStripMenuItem_Click");
+            Ui.Raise(opened, "newProjectToolStripMenuItem_Click");
+            Assert.Single(Ui.Modal(() => Ui.Raise(opened, "saveToolStripMenuItem_Click")));
+            Assert.Equal(first, File.ReadAllBytes(file));
             opened.Close();
 
             MainForm fromArgument = Ui.Start(file);
             Assert.Equal(saved.Replace("TemperatureTextBox=30", "TemperatureTextBox=35"), Describe(fromArgument));
             fromArgument.Close();
+            MainForm fromSavedAs = Ui.Start(savedAs);
+            Assert.Equal("45", Ui.Get<TextBox>(fromSavedAs, "maxAmbientTemperatureTextBox").Text);
+            fromSavedAs.Close();
             File.Delete(file);
+            File.Delete(savedAs);
         }
 
         [Fact]
@@ -79,11 +94,8 @@ namespace BelveVik.Tests
 
             Assert.Equal(4, Ui.Get<MotorClass>(form, "motors").SelectedMotor.MotorData.Poles);
             Assert.Equal("No load", Ui.Get<ComboBox>(form, "typeOfLoadComboBox").Text);
+            Assert.Single(Ui.Modal(() => Ui.Raise(form, "saveToolStripMenuItem_Click")));
             Assert.Equal("not a project", File.ReadAllText(file));
-
-            MainForm fresh = Ui.Start();
-            Assert.Single(Ui.Modal(() => Ui.Raise(fresh, "saveToolStripMenuItem_Click")));
-            fresh.Close();
             form.Close();
             File.Delete(file);
         }

@@ -11,6 +11,9 @@ namespace BelveVik.Tests
         public void ReportHoldsTheProjectTheChosenStarterAndBothCurves()
         {
             MainForm form = Ui.StartOn("resultTabPage", "Centrifugal fan");
+            Ui.Get<CheckBox>(form, "intermittencecFactorCheckBox").Checked = true;
+            Ui.Get<TextBox>(form, "onTextBox").Text = "57";
+            Ui.Raise(form, "applyButton_Click");
             ListView list = Ui.Get<ListView>(form, "softStartersListView");
             list.Items[0].Selected = true;
             Ui.Get<ComboBox>(form, "supplyVoltageComboBox").SelectedIndex = 1;
@@ -28,7 +31,28 @@ namespace BelveVik.Tests
             Assert.Contains(((ISoftstarterFamily)list.Items[0].Tag).GetConnectionType(), html);
             Assert.Contains(">" + Ui.Get<TextBox>(form, "startingTimeTextBox").Text, html);
             Assert.Equal(2, Regex.Matches(html, "<img src=\"data:image/png;base64,").Count);
+            Assert.Contains("\"General_IntermittenceFactor\"></a>57<", html);
             form.Close();
+        }
+
+        [Fact]
+        public void ReportIsWrittenInTheChosenReportLanguage()
+        {
+            Ui.WithSwedish(() =>
+            {
+                MainForm form = Ui.StartOn("resultTabPage", "Centrifugal fan");
+                Ui.Get<ListView>(form, "softStartersListView").Items[0].Selected = true;
+                Ui.Select(Ui.Get<ComboBox>(form, "languageComboBox"), new System.Globalization.CultureInfo("sv").NativeName + " - Swedish");
+
+                Ui.Raise(form, "createReportButton_Click");
+
+                string html = System.Net.WebUtility.HtmlDecode(File.ReadAllText(Path.Combine(Ui.Output, "Report", "Report.html")));
+                Assert.Contains("Allmänna data", html);
+                Assert.Contains("Centrifugalfläkt eller vätskepump 2", html);
+                Assert.Equal("Input data", Ui.Get<TabPage>(form, "inputTabPage").Text);
+                Assert.Equal("Centrifugal fan or liquid pump 2", Ui.Get<ComboBox>(form, "typeOfLoadComboBox").Text);
+                form.Close();
+            });
         }
     }
 }

@@ -141,6 +141,49 @@ namespace BelveVik.Tests
         }
 
         /// <summary>
+        /// Runs action with Swedish on offer. The program lists the culture folders beside its exe,
+        /// which here is the test host's folder, so an empty "sv" folder stands there for the
+        /// build's while action runs. The language settings are put back afterwards.
+        /// </summary>
+        public static void WithSwedish(Action action)
+        {
+            DirectoryInfo swedish = new DirectoryInfo(Path.Combine(Application.StartupPath, "sv"));
+            bool made = !swedish.Exists;
+            if (made)
+                swedish.Create();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                if (made)
+                    swedish.Delete();
+                Settings.Default.ApplicationLanguage = "en";
+                Settings.Default.ReportLanguage = "en";
+                Settings.Default.Save();
+                System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en");
+            }
+        }
+
+        /// <summary>Answers a file dialog with a file name, as typing it and pressing Save or Open does.</summary>
+        public static void ChooseFile(Form dialog, string file)
+        {
+            Stack<Control> controls = new Stack<Control>();
+            controls.Push(dialog);
+            while (controls.Count > 0)
+            {
+                Control control = controls.Pop();
+                foreach (Control child in control.Controls)
+                    controls.Push(child);
+                ComboBox combo = control as ComboBox;
+                if (combo != null && combo.DropDownStyle == ComboBoxStyle.DropDown)
+                    combo.Text = file;
+            }
+            ((Button)dialog.AcceptButton).PerformClick();
+        }
+
+        /// <summary>
         /// Runs action; each modal window it opens is handed to answer (default: closed) and the
         /// window recorded. Returns the windows seen.
         /// </summary>
