@@ -259,10 +259,11 @@ namespace BelveVik
             MemoryStream memoryStream = new MemoryStream();
             xml.Serialize(memoryStream, data);
 
-            FileStream fs = new FileStream(fileName, FileMode.Create);
-            memoryStream.WriteTo(fs);
+            using (FileStream fs = new FileStream(fileName, FileMode.Create))
+            {
+                memoryStream.WriteTo(fs);
+            }
             memoryStream.Close();
-            fs.Close();
         }
 
         public static object DeSerialize(object data, string fileName)

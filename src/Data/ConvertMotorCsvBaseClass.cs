@@ -164,6 +164,7 @@ namespace BelveVik.Data
             {
                 lst.Add(sr.ReadLine());
             }
+            sr.Close();
             return lst;
         }
     }

@@ -73,9 +73,7 @@ namespace BelveVik.Data {
 
         private static bool FindFamily(string s) {
             string[] lineData = s.Split(';');
-            // The length test runs after Split, and a line of two or more characters with no
-            // semicolon still reaches lineData[1] and throws.
-            if(s.Length<2) {
+            if(lineData.Length<2) {
                 return false;
             }
             if (lineData[1] == ConvertSoftstarterPSSCsvClass.familyName) {

@@ -37,9 +37,7 @@ namespace BelveVik.Data {
 
         private static bool FindFamily(string s) {
             string[] lineData = s.Split(';');
-            // A line of two or more characters with no semicolon still reaches lineData[1] and
-            // throws.
-            if (s.Length < 2) {
+            if (lineData.Length < 2) {
                 return false;
             }
             if (lineData[1] == ConvertSoftstarterPSTBCsvClass.familyName) {

@@ -84,9 +84,7 @@ namespace BelveVik.Data
                 item.CTMaxCurrent = Convert.ToInt32(str[6]);
                 item.MinMainVoltage = Convert.ToInt32(str[7]);
                 item.MaxMainVoltage = Convert.ToInt32(str[8]);
-                // Taken from the first row (strInParts), not from the current row, so every
-                // starter gets the same supply voltage.
-                item.SupplyVoltage = strInParts[9];
+                item.SupplyVoltage = str[9];
                 item.ServiceFactor = Convert.ToInt32(str[13]);
                 item.ThyristorInternalRes = ToDouble(str[41]);
                 item.ThyristorThresholdVoltage = ToDouble(str[42]);

@@ -41,7 +41,7 @@ namespace BelveVik.Data
 
         public static object DeepCopy(object data)
         {
-            string fileName = @"C:\temp\slask";
+            string fileName = Path.GetTempFileName();
             XmlSerializer xml = new XmlSerializer(data.GetType());
 
             MemoryStream memoryStream = new MemoryStream();
@@ -85,7 +85,7 @@ namespace BelveVik.Data
 
         static private MemoryStream Encode(MemoryStream ms)
         {
-            byte[] msg = ms.GetBuffer();
+            byte[] msg = ms.ToArray();
             byte[] msgEncrypted = EncryptText(msg);
             return new MemoryStream(msgEncrypted);
         }

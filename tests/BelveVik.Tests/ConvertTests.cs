@@ -57,5 +57,26 @@ namespace BelveVik.Tests
             Assert.Equal("Unsupported number in list: 100.", e.Message);
             Directory.Delete(folder, true);
         }
+
+        [Fact]
+        public void EachStarterKeepsItsOwnSupplyVoltage()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "BelveVikStarters");
+            Directory.CreateDirectory(folder);
+            string[] lines = File.ReadAllLines(Path.Combine(Csv, "SoftstartersDB.csv"));
+            int last = Array.FindLastIndex(lines, line => line.StartsWith("PST") && line.Split(';')[1] == "PST");
+            string[] fields = lines[last].Split(';');
+            fields[9] = "24 V DC";
+            lines[last] = string.Join(";", fields);
+            File.WriteAllLines(Path.Combine(folder, "SoftstartersDB.csv"), lines);
+
+            new ConvertSoftstarterPSTCsvClass().ConvertData(Path.Combine(folder, "SoftstartersDB.csv"));
+            FamilyData pst = (FamilyData)new DataClass().ReadData(new FamilyData(), StaticClass.GetModulesPath() + "PSTSoftStarterDB.psx");
+            new ConvertSoftstarterPSTCsvClass().ConvertData(Path.Combine(Csv, "SoftstartersDB.csv"));
+            Directory.Delete(folder, true);
+
+            Assert.Equal("24 V DC", pst.SoftStarterData.Last().SupplyVoltage);
+            Assert.Equal("100-250 V 50/60 Hz", pst.SoftStarterData.First().SupplyVoltage);
+        }
     }
 }
