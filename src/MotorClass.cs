@@ -273,10 +273,10 @@ namespace BelveVik
                     }
                 }
             }
-            else
+            else if (ProjectClass.Frequency.Value != 50)
             {
-                // Any other frequency, 50 included, multiplies by 5/6 and truncates. Example: 1460
-                // gives 1216.
+                // Any other frequency but 50, which keeps the rated speed, multiplies by 5/6 and
+                // truncates. Example: 1460 gives 1216.
                 speedAt60Hz = speed * 0.8333333333333334;
             }
 

@@ -371,7 +371,7 @@ namespace BelveVik
 			if (rtdIst == 0)
 				return;
 			
-			double newStartingCurrent = selectedMotor.MotorProperties.RtdIst400 / (motorCurrentList[0] / 100);
+			double newStartingCurrent = selectedMotor.MotorProperties.RtdIst400 / (motorCurrentList[0] / 100.0);
 			
 			this.CurrentDOLAbsValues.Clear();
 			this.CurrentDOLRelValues.Clear();
@@ -390,8 +390,8 @@ namespace BelveVik
 			this.currentDOLAbsValues[StaticClass.NumberOfPoints - 1] = rtdIst;
 			this.currentDOLRelValues[StaticClass.NumberOfPoints - 1] = 1;
 			
-			// The limited-current lists are rebuilt only when a positive relative starting current
-			// is set. Otherwise they keep their previous contents.
+			// The limited-current lists are limited only when a positive relative starting current
+			// is set. Otherwise they take the DOL values.
 			if (ProjectClass.RelativeStartingCurrent != null && ProjectClass.RelativeStartingCurrent.Value > 0)
 			{
 				double currentValue = rtdIst * ProjectClass.RelativeStartingCurrent.Value;
@@ -413,6 +413,13 @@ namespace BelveVik
 						this.CurrentRelValues.Add(currentDOLRelValues[i]);
 					}
 				}
+			}
+			else
+			{
+				this.currentAbsValues.Clear();
+				this.currentRelValues.Clear();
+				this.currentAbsValues.AddRange(currentDOLAbsValues);
+				this.currentRelValues.AddRange(currentDOLRelValues);
 			}
 		}
 

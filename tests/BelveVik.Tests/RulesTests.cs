@@ -29,6 +29,19 @@ namespace BelveVik.Tests
         }
 
         [Fact]
+        public void DolStartingCurrentIsTheMotorsWhateverTheCurrentTableStartsAt()
+        {
+            MainForm form = Ui.Start();
+            MotorClass motors = Ui.Get<MotorClass>(form, "motors");
+            motors.MotorList.MotorCurrentList[0].Values[0] = 95;
+
+            Ui.Raise(form, "ratedPowerTextBox_TextChanged");
+
+            Assert.Equal(motors.SelectedMotor.MotorData.RtdIst400, motors.SelectedMotor.CurrentDOLRelValues[0], 6);
+            form.Close();
+        }
+
+        [Fact]
         public void TypedStartingTimeFindsTheStartingCurrentUpToTheMaximum()
         {
             MainForm form = Ui.StartOn("calcTabPage", "Centrifugal fan");
@@ -40,6 +53,30 @@ namespace BelveVik.Tests
 
             Assert.Single(Ui.Modal(() => time.Text = "121"));
             Assert.Equal("120", time.Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void WithoutAStartingCurrentLimitTheMotorTakesTheDolCurrent()
+        {
+            MainForm form = Ui.StartOn("calcTabPage", "Centrifugal fan");
+            TextBox current = Ui.Get<TextBox>(form, "relativeCurrentTextBox");
+            current.Focus();
+            current.Text = "0";
+
+            Ui.ShowTab(form, "inputTabPage");
+            try
+            {
+                Ui.Select(Ui.Get<ComboBox>(form, "noOfPolesComboBox"), "2");
+            }
+            finally
+            {
+                current.Text = "4";
+            }
+
+            SelectedMotorClass motor = Ui.Get<MotorClass>(form, "motors").SelectedMotor;
+            Assert.Equal(2, motor.MotorData.Poles);
+            Assert.Equal(motor.CurrentDOLAbsValues, motor.CurrentAbsValues);
             form.Close();
         }
 
