@@ -320,12 +320,12 @@ namespace BelveVik.Softstarter
                     {
                         if (inputProperties.StartTime <= allowedStartingTimes[index]) break;
 
-                        // For indices below 12 the loop can move ahead one extra step whenever the
-                        // next time already covers StartTime, so the break on the following pass
-                        // finds it.
+                        // For indices below 12 the loop stops at the next time as soon as that one
+                        // covers StartTime.
                         if ((index < 12) && (inputProperties.StartTime > allowedStartingTimes[index]) && (inputProperties.StartTime <= allowedStartingTimes[index + 1]))
                         {
                             index++;
+                            break;
                         }
 
                     }

@@ -98,6 +98,23 @@ namespace BelveVik.Tests
         }
 
         [Fact]
+        public void TheStartingTimeIsCheckedAgainstTheCapacityOfItsOwnTimeSlot()
+        {
+            // 17.5 kW draws 29.7 A; four times that (119 A) fits the 30 A units' 123 A for the
+            // 12.5 s slot, which holds the fan's 11 s start, but not their 117 A for 15 s.
+            MainForm form = Ui.Start();
+            TextBox power = Ui.Get<TextBox>(form, "ratedPowerTextBox");
+            power.Text = "17.5";
+            Ui.Call(form, "ratedPowerTextBox_Validating", power, new System.ComponentModel.CancelEventArgs());
+            Ui.Raise(form, "ratedPowerTextBox_TextChanged");
+            Ui.SelectLoad(form, "Centrifugal fan");
+            Ui.ShowTab(form, "resultTabPage");
+
+            Assert.Contains("|PSS30/52-500|", Ui.Rows(form)[1]);
+            form.Close();
+        }
+
+        [Fact]
         public void BypassGivesMoreStartsExceptForTheInternallyBypassedFamily()
         {
             MainForm form = Ui.StartOn("resultTabPage", "Centrifugal fan");
