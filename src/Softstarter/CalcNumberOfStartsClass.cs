@@ -138,7 +138,7 @@ namespace BelveVik.Softstarter
             int i = 0;
             for ( ; i < startTimes.Length; i++ )
             {
-                if ( i + 1 == startTimes.Length || inputProperties.StartTime > startTimes[ i ] && inputProperties.StartTime <= startTimes[ i + 1 ] )
+                if ( i + 1 == startTimes.Length || inputProperties.StartTime <= startTimes[ i ] || inputProperties.StartTime > startTimes[ i ] && inputProperties.StartTime <= startTimes[ i + 1 ] )
                 {
                     break;
                 }

@@ -115,6 +115,25 @@ namespace BelveVik.Tests
         }
 
         [Fact]
+        public void AStartOfTwoSecondsHeatsTheHeatSinkAsASlightlyLongerOne()
+        {
+            MainForm form = Ui.StartOn("calcTabPage", "Heat pump");
+            int StartsAfter(string seconds)
+            {
+                Ui.ShowTab(form, "calcTabPage");
+                TextBox time = Ui.Get<TextBox>(form, "startingTimeTextBox");
+                time.Focus();
+                time.Text = seconds;
+                Ui.ShowTab(form, "resultTabPage");
+                return int.Parse(Ui.Rows(form)[1].Split('|')[4]);
+            }
+
+            int longer = StartsAfter("2.1");
+            Assert.InRange(StartsAfter("2"), longer, longer + 5);
+            form.Close();
+        }
+
+        [Fact]
         public void BypassGivesMoreStartsExceptForTheInternallyBypassedFamily()
         {
             MainForm form = Ui.StartOn("resultTabPage", "Centrifugal fan");
