@@ -51,6 +51,13 @@ namespace BelveVik.Softstarter
                     TemperatureRiseDuringRun(SoftStarter, timeValue);
                     timeValue++;
                 }
+                else
+                {
+                    // The bypass carries the run current, so the run slot keeps the rise and each
+                    // cycle still fills the three slots that the temperature checks read.
+                    calcValues.TemperatureRise[timeValue - 1] = calcValues.TemperatureRise[timeValue - 2];
+                    timeValue++;
+                }
 
                 TemperatureRiseDuringPause(SoftStarter, timeValue);
                 timeValue++;
@@ -59,8 +66,7 @@ namespace BelveVik.Softstarter
             // If bypass the array should not be added
             if (inputProperties.ByPassContactor)
             {
-                // Without a run phase, 135 cycles fill slots 0..269. Index 270 onward is zeroed so
-                // no values from an earlier pass remain.
+                // Slots past the last cycle are zeroed so no values from an earlier pass remain.
                 start = timeValue;
                 for (; start < CalcValues.TemperatureRise.Length; start++)
                 {

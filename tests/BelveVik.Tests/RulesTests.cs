@@ -144,7 +144,9 @@ namespace BelveVik.Tests
             var with = Ui.Rows(form);
 
             int Starts(string row) => int.Parse(row.Split('|')[4]);
-            Assert.True(Starts(with[1]) > Starts(without[1]));
+            // The PSTB in line has the PS S unit's thermal data, so a bypassed PS S starts no
+            // more often than it.
+            Assert.InRange(Starts(with[1]), Starts(without[1]) + 1, Starts(with[5]));
             Assert.Equal(Starts(without[5]), Starts(with[5]));
             form.Close();
         }
