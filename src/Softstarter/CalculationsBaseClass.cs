@@ -31,6 +31,9 @@ namespace BelveVik.Softstarter
 
         protected SoftStarterCalcProperties calcProperties;
 
+        // The motor current given to Init, from which each Calculate starts again.
+        protected double motorRatedCurrent;
+
         public virtual string Name
         {
             get { return familyData.FamilyName; }
@@ -64,6 +67,7 @@ namespace BelveVik.Softstarter
         public virtual void Init(SoftstarterInputPropertiesType inputProperties)
         {
             this.inputProperties = inputProperties;
+            motorRatedCurrent = inputProperties.RatedCurrent;
             outputProperties = new SoftStarterOutputProperties();
 
             historyList.Clear();

@@ -141,6 +141,26 @@ namespace BelveVik.Tests
         }
 
         [Fact]
+        public void EachFamilyComputedAgainGivesTheSameRow()
+        {
+            MainForm form = Ui.StartOn("resultTabPage", "Centrifugal fan");
+            var rows = Ui.Rows(form);
+            var families = new System.Collections.Generic.List<ISoftstarterFamily>();
+            foreach (ListViewItem item in Ui.Get<ListView>(form, "softStartersListView").Items)
+                families.Add((ISoftstarterFamily)item.Tag);
+            void ComputeAgain()
+            {
+                foreach (ISoftstarterFamily family in families)
+                    family.Calculate(Ui.Get<Softstarter.CalculationsBaseClass.CalculationMethods>(family, "calcMethod"));
+                Ui.Call(form, "FillSoftStarterListView");
+            }
+
+            ComputeAgain();
+            Assert.Equal(rows, Ui.Rows(form));
+            form.Close();
+        }
+
+        [Fact]
         public void PickedStarterGetsItsOrderCodeFromSupplyVoltageAndFaultContact()
         {
             MainForm form = Ui.StartOn("resultTabPage", "Centrifugal fan");

@@ -48,7 +48,7 @@ namespace BelveVik.Softstarter.PSS
             {
                 // Inside-delta sizing divides the motor current by √3, e.g. 100 A becomes 57.7 A.
                 // This changes inputProperties itself, before the current and start checks run.
-                inputProperties.RatedCurrent /= Math.Sqrt(3);
+                inputProperties.RatedCurrent = motorRatedCurrent / Math.Sqrt(3);
             }
 			CheckRatedCurrent(softStarters);
             CheckStartingCurrent(softStarters);

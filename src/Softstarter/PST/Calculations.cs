@@ -53,10 +53,10 @@ namespace BelveVik.Softstarter.PST
             CheckMainVoltage(softStarters);
 
             // Changes inputProperties itself: a rated current of 100 A becomes about 57.7 A.
-            // Running this again on the same input divides again.
+            // Running this again starts from the current given to Init and divides it once.
             if (calcMethod == CalculationMethods.InsideDelta)
             {
-                inputProperties.RatedCurrent = inputProperties.RatedCurrent / Math.Sqrt(3);
+                inputProperties.RatedCurrent = motorRatedCurrent / Math.Sqrt(3);
             }
 
             CheckRatedCurrent(softStarters);

@@ -49,7 +49,7 @@ namespace BelveVik.Softstarter.PSTB
             // For inside delta the motor current is divided by sqrt(3) before the current checks,
             // e.g. 100 A becomes about 57.7 A. The stored input value itself is changed.
             if (calcMethod == CalculationMethods.InsideDelta)
-                inputProperties.RatedCurrent = inputProperties.RatedCurrent / System.Math.Sqrt(3);
+                inputProperties.RatedCurrent = motorRatedCurrent / System.Math.Sqrt(3);
 
             CheckRatedCurrent(softStarters);
             CheckStartingCurrent(softStarters);
