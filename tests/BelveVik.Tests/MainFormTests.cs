@@ -141,7 +141,7 @@ namespace BelveVik.Tests
         }
 
         [Fact]
-        public void EachFamilyComputedAgainGivesTheSameRow()
+        public void EachFamilyComputedAgainGivesTheSameRowOrNoneWhenNothingFits()
         {
             MainForm form = Ui.StartOn("resultTabPage", "Centrifugal fan");
             var rows = Ui.Rows(form);
@@ -157,6 +157,10 @@ namespace BelveVik.Tests
 
             ComputeAgain();
             Assert.Equal(rows, Ui.Rows(form));
+
+            families.ForEach(family => family.InputProperties.AmbientTemperature = 61);
+            ComputeAgain();
+            Assert.All(Ui.Rows(form), row => Assert.Contains("not available", row));
             form.Close();
         }
 

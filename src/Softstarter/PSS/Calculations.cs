@@ -76,6 +76,16 @@ namespace BelveVik.Softstarter.PSS
                 outputProperties.FaultContacts = new string[] {"NO", "NC"};
                 outputProperties.SupplyVoltages = new string[] {"110-120 50/60 Hz", "220-240 50/60 Hz" };
             }
+            else
+            {
+                outputProperties.RatedCurrent = 0;
+                outputProperties.TypeDesignation = string.Empty;
+                outputProperties.MaxVoltage = 0;
+                outputProperties.NumberOfStarts = 0;
+
+                outputProperties.FaultContacts = null;
+                outputProperties.SupplyVoltages = null;
+            }
             // Set even when nothing fits. The report recognises this family by name to show no
             // overload relay.
             outputProperties.OLClass = "-";

@@ -71,8 +71,8 @@ namespace BelveVik.Softstarter.PST
 
             CheckOverloadClass(softStarters);
 
-            // If no starter is left, the typical values set above stay in place and no type is
-            // written.
+            // If no starter is left, the typical values set above stay in place and the starter's
+            // values are cleared.
             if (softStarters.Count > 0)
             {
                 if (calcMethod == CalculationMethods.InsideDelta)
@@ -86,6 +86,13 @@ namespace BelveVik.Softstarter.PST
                 outputProperties.TypeDesignation = softStarters[0].Type;
                 outputProperties.MaxVoltage = softStarters[0].MaxMainVoltage;
                 outputProperties.NumberOfStarts = softStarters[0].CalculatedNumberOfStarts;
+            }
+            else
+            {
+                outputProperties.RatedCurrent = 0;
+                outputProperties.TypeDesignation = string.Empty;
+                outputProperties.MaxVoltage = 0;
+                outputProperties.NumberOfStarts = 0;
             }
         }
 

@@ -58,7 +58,7 @@ namespace BelveVik.Softstarter.PSTB
             CheckMotorCurrentWithinCTRange(softStarters);
             CheckOverloadClass(softStarters);
 
-            // When every unit is rejected, these output fields keep the values they already had.
+            // When every unit is rejected, these output fields are cleared.
             if (softStarters.Count > 0)
             {
                 if (calcMethod == CalculationMethods.InsideDelta)
@@ -69,6 +69,13 @@ namespace BelveVik.Softstarter.PSTB
                 outputProperties.TypeDesignation = softStarters[0].Type;
                 outputProperties.MaxVoltage = softStarters[0].MaxMainVoltage;
                 outputProperties.NumberOfStarts = softStarters[0].CalculatedNumberOfStarts;
+            }
+            else
+            {
+                outputProperties.RatedCurrent = 0;
+                outputProperties.TypeDesignation = string.Empty;
+                outputProperties.MaxVoltage = 0;
+                outputProperties.NumberOfStarts = 0;
             }
         }
 
