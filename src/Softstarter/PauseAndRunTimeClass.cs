@@ -43,9 +43,9 @@ namespace BelveVik.Softstarter
 
         public void Calculate(int numberOfStarts)
         {
-            // 10 starts give a 360 s cycle. Zero starts give an infinite cycle through float
-            // division, and MaxNumberOfStarts then becomes 0.
-            cycleTime = 3600f / numberOfStarts;
+            // 10 starts give a 360 s cycle. Zero starts give an infinite cycle through
+            // floating-point division, and MaxNumberOfStarts then becomes 0.
+            cycleTime = 3600.0 / numberOfStarts;
 
             if (inputProperties.ByPassContactor || familyName.ToUpper() == "PSTB")
             {
@@ -62,8 +62,9 @@ namespace BelveVik.Softstarter
                 runTime = cycleTime * inputProperties.OnFactor - inputProperties.StartTime;
             }
 
-            // 3600 / 360 gives 10 again; Ceiling rounds any fraction up.
-            maxNumberOfStarts = (int)Math.Ceiling(3600.0 / cycleTime);
+            // 3600 / 360 gives 10 again; rounding to the nearest whole number drops the tiny
+            // error of the two divisions, which Ceiling would turn into one start more.
+            maxNumberOfStarts = (int)Math.Round(3600.0 / cycleTime);
         }
     }
 }
