@@ -95,7 +95,7 @@ namespace BelveVik.Softstarter
             {
                 // Later starts approach PTOTST from the previous slot: prev + (Tss − prev)·(1 −
                 // e^(−t/τ)).
-                if (calcValues.ThermalTimeConstant == 0 || calcValues.TemperatureRiseHeatsinkPTOTST == 0)
+                if (calcValues.ThermalTimeConstant == 0)
                 {
                     calcValues.TemperatureRise[timeValue - 1] = (calcValues.TemperatureRiseHeatsinkPTOTST - calcValues.TemperatureRise[timeValue - 2]) * (1 - System.Math.Exp(-1 * inputProperties.StartTime / 1.0)) + calcValues.TemperatureRise[timeValue - 2];
                 }
@@ -108,10 +108,10 @@ namespace BelveVik.Softstarter
 
         private void TemperatureRiseDuringRun(SoftStarterDataType SoftStarter, int timeValue)
         {
-            if (calcValues.ThermalTimeConstant == 0 || calcValues.TemperatureRiseHeatsinkPTOTR == 0)
+            if (calcValues.ThermalTimeConstant == 0)
             {
-                // If the value is 0, TemperatureRise is Run - Eulers formula + previous TemperatureRise (Step function)
-                calcValues.TemperatureRise[timeValue - 1] = 1 - System.Math.Exp(-1 * calcInput.RunTime / 1.0) + calcValues.TemperatureRise[timeValue - 2];
+                // A time constant of 0 would divide by zero, so 1.0 is used instead.
+                calcValues.TemperatureRise[timeValue - 1] = (calcValues.TemperatureRiseHeatsinkPTOTR - calcValues.TemperatureRise[timeValue - 2]) * (1 - System.Math.Exp(-1 * calcInput.RunTime / 1.0)) + calcValues.TemperatureRise[timeValue - 2];
             }
             else
             {
