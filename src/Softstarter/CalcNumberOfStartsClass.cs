@@ -279,10 +279,10 @@ namespace BelveVik.Softstarter
 
             if ( 120 == softStarter.CalculatedNumberOfStarts)
             {
-                return 120;
+                return numberOfStarts = 120;
             }
             softStarter.CalculatedNumberOfStarts--;
-            return softStarter.CalculatedNumberOfStarts;
+            return numberOfStarts = softStarter.CalculatedNumberOfStarts;
         }
     }
 }
