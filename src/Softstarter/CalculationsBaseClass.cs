@@ -310,7 +310,7 @@ namespace BelveVik.Softstarter
             const int currentsCount = 25;
             // 25 times, one for each StartingCapacity slot, so a time maps to the capacity stored
             // at that index.
-            double[] allowedStartingTimes = { 2, 3.5, 5, 6, 7, 8.5, 10, 12.5, 15, 17.5, 20, 20.5, 25, 27.5, 30, 35, 40, 45, 50, 62.5, 75, 87.5, 100, 110, 120 };
+            double[] allowedStartingTimes = { 2, 3.5, 5, 6, 7, 8.5, 10, 12.5, 15, 17.5, 20, 22.5, 25, 27.5, 30, 35, 40, 45, 50, 62.5, 75, 87.5, 100, 110, 120 };
 
             for (int j = 0; j < softStarters.Count; j++)
             {
