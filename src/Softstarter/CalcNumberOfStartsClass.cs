@@ -138,7 +138,7 @@ namespace BelveVik.Softstarter
             int i = 0;
             for ( ; i < startTimes.Length; i++ )
             {
-                if ( i + 1 == startTimes.Length || inputProperties.StartTime > startTimes[ i ] && inputProperties.StartTime <= startTimes[ i + 1 ] )
+                if ( i + 1 == startTimes.Length || inputProperties.StartTime <= startTimes[ i ] || inputProperties.StartTime > startTimes[ i ] && inputProperties.StartTime <= startTimes[ i + 1 ] )
                 {
                     break;
                 }
@@ -279,10 +279,10 @@ namespace BelveVik.Softstarter
 
             if ( 120 == softStarter.CalculatedNumberOfStarts)
             {
-                return 120;
+                return numberOfStarts = 120;
             }
             softStarter.CalculatedNumberOfStarts--;
-            return softStarter.CalculatedNumberOfStarts;
+            return numberOfStarts = softStarter.CalculatedNumberOfStarts;
         }
     }
 }

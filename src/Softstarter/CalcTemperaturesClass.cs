@@ -51,6 +51,13 @@ namespace BelveVik.Softstarter
                     TemperatureRiseDuringRun(SoftStarter, timeValue);
                     timeValue++;
                 }
+                else
+                {
+                    // The bypass carries the run current, so the run slot keeps the rise and each
+                    // cycle still fills the three slots that the temperature checks read.
+                    calcValues.TemperatureRise[timeValue - 1] = calcValues.TemperatureRise[timeValue - 2];
+                    timeValue++;
+                }
 
                 TemperatureRiseDuringPause(SoftStarter, timeValue);
                 timeValue++;
@@ -59,8 +66,7 @@ namespace BelveVik.Softstarter
             // If bypass the array should not be added
             if (inputProperties.ByPassContactor)
             {
-                // Without a run phase, 135 cycles fill slots 0..269. Index 270 onward is zeroed so
-                // no values from an earlier pass remain.
+                // Slots past the last cycle are zeroed so no values from an earlier pass remain.
                 start = timeValue;
                 for (; start < CalcValues.TemperatureRise.Length; start++)
                 {
@@ -89,7 +95,7 @@ namespace BelveVik.Softstarter
             {
                 // Later starts approach PTOTST from the previous slot: prev + (Tss − prev)·(1 −
                 // e^(−t/τ)).
-                if (calcValues.ThermalTimeConstant == 0 || calcValues.TemperatureRiseHeatsinkPTOTST == 0)
+                if (calcValues.ThermalTimeConstant == 0)
                 {
                     calcValues.TemperatureRise[timeValue - 1] = (calcValues.TemperatureRiseHeatsinkPTOTST - calcValues.TemperatureRise[timeValue - 2]) * (1 - System.Math.Exp(-1 * inputProperties.StartTime / 1.0)) + calcValues.TemperatureRise[timeValue - 2];
                 }
@@ -102,10 +108,10 @@ namespace BelveVik.Softstarter
 
         private void TemperatureRiseDuringRun(SoftStarterDataType SoftStarter, int timeValue)
         {
-            if (calcValues.ThermalTimeConstant == 0 || calcValues.TemperatureRiseHeatsinkPTOTR == 0)
+            if (calcValues.ThermalTimeConstant == 0)
             {
-                // If the value is 0, TemperatureRise is Run - Eulers formula + previous TemperatureRise (Step function)
-                calcValues.TemperatureRise[timeValue - 1] = 1 - System.Math.Exp(-1 * calcInput.RunTime / 1.0) + calcValues.TemperatureRise[timeValue - 2];
+                // A time constant of 0 would divide by zero, so 1.0 is used instead.
+                calcValues.TemperatureRise[timeValue - 1] = (calcValues.TemperatureRiseHeatsinkPTOTR - calcValues.TemperatureRise[timeValue - 2]) * (1 - System.Math.Exp(-1 * calcInput.RunTime / 1.0)) + calcValues.TemperatureRise[timeValue - 2];
             }
             else
             {

@@ -31,6 +31,9 @@ namespace BelveVik.Softstarter
 
         protected SoftStarterCalcProperties calcProperties;
 
+        // The motor current given to Init, from which each Calculate starts again.
+        protected double motorRatedCurrent;
+
         public virtual string Name
         {
             get { return familyData.FamilyName; }
@@ -64,6 +67,7 @@ namespace BelveVik.Softstarter
         public virtual void Init(SoftstarterInputPropertiesType inputProperties)
         {
             this.inputProperties = inputProperties;
+            motorRatedCurrent = inputProperties.RatedCurrent;
             outputProperties = new SoftStarterOutputProperties();
 
             historyList.Clear();
@@ -306,7 +310,7 @@ namespace BelveVik.Softstarter
             const int currentsCount = 25;
             // 25 times, one for each StartingCapacity slot, so a time maps to the capacity stored
             // at that index.
-            double[] allowedStartingTimes = { 2, 3.5, 5, 6, 7, 8.5, 10, 12.5, 15, 17.5, 20, 20.5, 25, 27.5, 30, 35, 40, 45, 50, 62.5, 75, 87.5, 100, 110, 120 };
+            double[] allowedStartingTimes = { 2, 3.5, 5, 6, 7, 8.5, 10, 12.5, 15, 17.5, 20, 22.5, 25, 27.5, 30, 35, 40, 45, 50, 62.5, 75, 87.5, 100, 110, 120 };
 
             for (int j = 0; j < softStarters.Count; j++)
             {
@@ -320,12 +324,12 @@ namespace BelveVik.Softstarter
                     {
                         if (inputProperties.StartTime <= allowedStartingTimes[index]) break;
 
-                        // For indices below 12 the loop can move ahead one extra step whenever the
-                        // next time already covers StartTime, so the break on the following pass
-                        // finds it.
+                        // For indices below 12 the loop stops at the next time as soon as that one
+                        // covers StartTime.
                         if ((index < 12) && (inputProperties.StartTime > allowedStartingTimes[index]) && (inputProperties.StartTime <= allowedStartingTimes[index + 1]))
                         {
                             index++;
+                            break;
                         }
 
                     }

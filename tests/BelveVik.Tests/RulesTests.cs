@@ -135,6 +135,42 @@ namespace BelveVik.Tests
         }
 
         [Fact]
+        public void TheStartingTimeIsCheckedAgainstTheCapacityOfItsOwnTimeSlot()
+        {
+            // 17.5 kW draws 29.7 A; four times that (119 A) fits the 30 A units' 123 A for the
+            // 12.5 s slot, which holds the fan's 11 s start, but not their 117 A for 15 s.
+            MainForm form = Ui.Start();
+            TextBox power = Ui.Get<TextBox>(form, "ratedPowerTextBox");
+            power.Text = "17.5";
+            Ui.Call(form, "ratedPowerTextBox_Validating", power, new System.ComponentModel.CancelEventArgs());
+            Ui.Raise(form, "ratedPowerTextBox_TextChanged");
+            Ui.SelectLoad(form, "Centrifugal fan");
+            Ui.ShowTab(form, "resultTabPage");
+
+            Assert.Contains("|PSS30/52-500|", Ui.Rows(form)[1]);
+            form.Close();
+        }
+
+        [Fact]
+        public void AStartOfTwoSecondsHeatsTheHeatSinkAsASlightlyLongerOne()
+        {
+            MainForm form = Ui.StartOn("calcTabPage", "Heat pump");
+            int StartsAfter(string seconds)
+            {
+                Ui.ShowTab(form, "calcTabPage");
+                TextBox time = Ui.Get<TextBox>(form, "startingTimeTextBox");
+                time.Focus();
+                time.Text = seconds;
+                Ui.ShowTab(form, "resultTabPage");
+                return int.Parse(Ui.Rows(form)[1].Split('|')[4]);
+            }
+
+            int longer = StartsAfter("2.1");
+            Assert.InRange(StartsAfter("2"), longer, longer + 5);
+            form.Close();
+        }
+
+        [Fact]
         public void BypassGivesMoreStartsExceptForTheInternallyBypassedFamily()
         {
             MainForm form = Ui.StartOn("resultTabPage", "Centrifugal fan");
@@ -145,7 +181,9 @@ namespace BelveVik.Tests
             var with = Ui.Rows(form);
 
             int Starts(string row) => int.Parse(row.Split('|')[4]);
-            Assert.True(Starts(with[1]) > Starts(without[1]));
+            // The PSTB in line has the PS S unit's thermal data, so a bypassed PS S starts no
+            // more often than it.
+            Assert.InRange(Starts(with[1]), Starts(without[1]) + 1, Starts(with[5]));
             Assert.Equal(Starts(without[5]), Starts(with[5]));
             form.Close();
         }

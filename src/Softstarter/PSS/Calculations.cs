@@ -48,7 +48,7 @@ namespace BelveVik.Softstarter.PSS
             {
                 // Inside-delta sizing divides the motor current by √3, e.g. 100 A becomes 57.7 A.
                 // This changes inputProperties itself, before the current and start checks run.
-                inputProperties.RatedCurrent /= Math.Sqrt(3);
+                inputProperties.RatedCurrent = motorRatedCurrent / Math.Sqrt(3);
             }
 			CheckRatedCurrent(softStarters);
             CheckStartingCurrent(softStarters);
@@ -75,6 +75,16 @@ namespace BelveVik.Softstarter.PSS
                 outputProperties.NumberOfStarts = softStarters[0].CalculatedNumberOfStarts;
                 outputProperties.FaultContacts = new string[] {"NO", "NC"};
                 outputProperties.SupplyVoltages = new string[] {"110-120 50/60 Hz", "220-240 50/60 Hz" };
+            }
+            else
+            {
+                outputProperties.RatedCurrent = 0;
+                outputProperties.TypeDesignation = string.Empty;
+                outputProperties.MaxVoltage = 0;
+                outputProperties.NumberOfStarts = 0;
+
+                outputProperties.FaultContacts = null;
+                outputProperties.SupplyVoltages = null;
             }
             // Set even when nothing fits. The report recognises this family by name to show no
             // overload relay.

@@ -53,10 +53,10 @@ namespace BelveVik.Softstarter.PST
             CheckMainVoltage(softStarters);
 
             // Changes inputProperties itself: a rated current of 100 A becomes about 57.7 A.
-            // Running this again on the same input divides again.
+            // Running this again starts from the current given to Init and divides it once.
             if (calcMethod == CalculationMethods.InsideDelta)
             {
-                inputProperties.RatedCurrent = inputProperties.RatedCurrent / Math.Sqrt(3);
+                inputProperties.RatedCurrent = motorRatedCurrent / Math.Sqrt(3);
             }
 
             CheckRatedCurrent(softStarters);
@@ -71,8 +71,8 @@ namespace BelveVik.Softstarter.PST
 
             CheckOverloadClass(softStarters);
 
-            // If no starter is left, the typical values set above stay in place and no type is
-            // written.
+            // If no starter is left, the typical values set above stay in place and the starter's
+            // values are cleared.
             if (softStarters.Count > 0)
             {
                 if (calcMethod == CalculationMethods.InsideDelta)
@@ -86,6 +86,13 @@ namespace BelveVik.Softstarter.PST
                 outputProperties.TypeDesignation = softStarters[0].Type;
                 outputProperties.MaxVoltage = softStarters[0].MaxMainVoltage;
                 outputProperties.NumberOfStarts = softStarters[0].CalculatedNumberOfStarts;
+            }
+            else
+            {
+                outputProperties.RatedCurrent = 0;
+                outputProperties.TypeDesignation = string.Empty;
+                outputProperties.MaxVoltage = 0;
+                outputProperties.NumberOfStarts = 0;
             }
         }
 
