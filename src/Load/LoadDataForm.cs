@@ -104,7 +104,7 @@ namespace BelveVik.Load
         /// </summary>
         private void cancelButton_Click(object sender, EventArgs e)
         {
-            // Restores the curve snapshot taken before the editor was opened. If there is no
+            // Restores the curve snapshot taken before the editor was first opened. If there is no
             // snapshot, nothing is restored. The selected and user-edited load that the editor
             // replaced are put back by the caller, MainForm.editLoadButton_Click.
             if (this.userDefinedCurveSave != null)
@@ -151,11 +151,11 @@ namespace BelveVik.Load
         /// </summary>
         private void editButton_Click(object sender, EventArgs e)
         {
-            // The snapshot is taken before the editor opens, so that Cancel on this form can undo
-            // what the editor saved.
+            // The snapshot is taken before the editor first opens, so that Cancel on this form can
+            // undo all that the editor saved since.
             if (loads.UserEditedTypeCurve != null)
             {
-                this.userDefinedCurveSave = (LoadTypeCurveType)loads.UserEditedTypeCurve.Clone();
+                this.userDefinedCurveSave = this.userDefinedCurveSave ?? (LoadTypeCurveType)loads.UserEditedTypeCurve.Clone();
             }
             else
             {
@@ -167,10 +167,9 @@ namespace BelveVik.Load
             
             if(result == DialogResult.Cancel)
             {
-                // The editor was cancelled, so the snapshot is dropped and a later Cancel here
-                // does not overwrite the curve. The loads it replaced are put back only when this
-                // form is cancelled too.
-                this.userDefinedCurveSave = null;
+                // The editor was cancelled; the snapshot is kept, so a later Cancel here still
+                // undoes what the editor saved before. The loads it replaced are put back only
+                // when this form is cancelled too.
                 return;
             }
 

@@ -156,6 +156,27 @@ namespace BelveVik.Tests
             Ui.SelectLoad(form, "Centrifugal fan");
             Ui.ShowTab(form, "calcTabPage");
             Assert.NotEqual(edited, double.Parse(Ui.Get<TextBox>(form, "startingTimeTextBox").Text));
+
+            // Load data cancelled after an edit and then a second one saved, or cancelled, keeps
+            // the curve that the user load had.
+            Ui.ShowTab(form, "inputTabPage");
+            Ui.Select(Ui.Get<ComboBox>(form, "typeOfLoadComboBox"), "My load");
+            int[] kept = (int[])loads.UserEditedTypeCurve.Values.Clone();
+            foreach (bool saveSecond in new[] { true, false })
+            {
+                Ui.Modal(() => Ui.Raise(form, "editLoadButton_Click"), dialog =>
+                {
+                    foreach (bool save in new[] { true, saveSecond })
+                        Ui.Modal(() => Ui.Raise(dialog, "editButton_Click"), editor =>
+                        {
+                            Ui.Raise(editor, save ? "curve2Button_Click" : "curve4Button_Click");
+                            if (save)
+                                Ui.Raise(editor, "okButton_Click");
+                        });
+                    Ui.Raise(dialog, "cancelButton_Click");
+                });
+                Assert.Equal(kept, loads.UserEditedTypeCurve.Values);
+            }
             form.Close();
         }
 
