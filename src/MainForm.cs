@@ -1615,6 +1615,9 @@ namespace BelveVik
 			// -1 means no value was saved; the text from the load selection stays.
 			if (project.LoadShaft != -1d)
 				loadShaftTextBox.Text = project.LoadShaft.ToString();
+			// Called directly because no TextChanged fires when the inertia text is unchanged, and
+			// the motor-shaft inertia must follow the load speed restored above.
+			LoadShaftValueChanged();
 
 			if (project.NumberOfStarts > 0)
 			{
@@ -1819,7 +1822,7 @@ namespace BelveVik
 			// Inertia is stored as a multiple of the rotor inertia. For example, a factor of 2.5
 			// with Jrot 0.08 gives "0.20". Setting this text runs LoadShaftValueChanged through
 			// TextChanged.
-			loadShaftTextBox.Text = (loads.SelectedLoad.LoadData.MomentOfInertiaTransformedToMotorShaft * motors.SelectedMotor.MotorData.Jrot).ToString("0.00");
+			loadShaftTextBox.Text = (loads.SelectedLoad.LoadData.MomentOfInertiaTransformedToMotorShaft * motors.SelectedMotor.MotorData.Jrot).ToString("0.00#");
 
 			loads.ShowLoadCurve(loadCurve, ProjectClass.PowerInService.Value);
 		}
@@ -1844,7 +1847,7 @@ namespace BelveVik
 
 		/// <summary>
 		/// The load inertia seen at the motor shaft scales with the square of the speed ratio.
-		/// Example: load 750 rpm, motor 1480 rpm, 4 kgm² gives (0.5068)² × 4 = 1.03. Zero motor
+		/// Example: load 750 rpm, motor 1480 rpm, 4 kgm² gives (0.5068)² × 4 = 1.027. Zero motor
 		/// speed gives Infinity or NaN, not an exception.
 		/// </summary>
 		private void LoadShaftValueChanged()
@@ -1868,7 +1871,7 @@ namespace BelveVik
 
 			J1 = StaticClass.MathPower(Rpm1 / Rpm2, 2) * S1;
 
-			motorShaftTextBox.Text = J1.ToString("0.00");
+			motorShaftTextBox.Text = J1.ToString("0.00#");
 		}
 
 		/// <summary>
@@ -2429,7 +2432,7 @@ namespace BelveVik
 			if (loads.SelectedLoad.LoadData.LoadCurveIndex == -1)
 				typeOfLoadComboBox.SelectedIndex = typeOfLoadComboBox.Items.Count - 1;
 
-			loadShaftTextBox.Text = (loads.SelectedLoad.LoadData.MomentOfInertiaTransformedToMotorShaft * motors.SelectedMotor.MotorData.Jrot).ToString("0.00");
+			loadShaftTextBox.Text = (loads.SelectedLoad.LoadData.MomentOfInertiaTransformedToMotorShaft * motors.SelectedMotor.MotorData.Jrot).ToString("0.00#");
 			// Called directly because no TextChanged fires when the inertia text is unchanged.
 			LoadShaftValueChanged();
 		}

@@ -71,9 +71,9 @@ namespace BelveVik.Load
             this.loadTextLabel.Text = this.loadProperties.MomentOfInertiaMotorShaft.ToString();
             this.totalTextLabel.Text = this.loadProperties.MomentOfInertiaTotalShaft.ToString();
             this.gearRatioTextLabel.Text = this.loadProperties.GearRatio;
-            // When this changes the text, the handler parses it back. MomentOfInertiaLoadShaft
-            // then ends up rounded to two decimals.
-            this.loadShaftTextBox.Text = this.loadProperties.MomentOfInertiaLoadShaft.ToString("0.00");
+            // When this changes the text, the handler parses it back, so the text keeps every
+            // decimal that MomentOfInertiaLoadShaft shows.
+            this.loadShaftTextBox.Text = this.loadProperties.MomentOfInertiaLoadShaft.ToString();
 
             this.loadDataPropertyGrid.SelectedObject = this.loadProperties; 
 
@@ -136,7 +136,7 @@ namespace BelveVik.Load
                 loads.SelectedLoad.LoadShaftSpeed = loadProperties.LoadSpeed;
 
              // Stores the ratio of load-shaft inertia to motor Jrot. Example: 0.5 / 0.25 = 2.
-             loads.SelectedLoad.LoadData.MomentOfInertiaTransformedToMotorShaft = this.loadProperties.MomentOfInertiaLoadShaft / this.loadProperties.MomentOfInertiaJrot;
+             loads.SelectedLoad.LoadData.MomentOfInertiaTransformedToMotorShaft = this.loadProperties.MomentOfInertiaLoadShaft / this.motors.SelectedMotor.MotorData.Jrot;
 
             this.DialogResult = DialogResult.OK;
             this.Close();

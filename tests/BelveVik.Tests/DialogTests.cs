@@ -181,6 +181,22 @@ namespace BelveVik.Tests
         }
 
         [Fact]
+        public void EditLoadOkKeepsTheSmallInertiaOfASmallMotor()
+        {
+            MainForm form = Ui.Start();
+            Ui.Get<TextBox>(form, "ratedPowerTextBox").Text = "1.5";
+            Ui.Raise(form, "ratedPowerTextBox_TextChanged");
+            Ui.SelectLoad(form, "Heat pump");
+            TextBox loadShaft = Ui.Get<TextBox>(form, "loadShaftTextBox"), motorShaft = Ui.Get<TextBox>(form, "motorShaftTextBox");
+            Assert.Equal(new[] { "0.009", "0.009" }, new[] { loadShaft.Text, motorShaft.Text });
+
+            Ui.Modal(() => Ui.Raise(form, "editLoadButton_Click"), dialog => Ui.Raise(dialog, "okButton_Click"));
+
+            Assert.Equal(new[] { "0.009", "0.009" }, new[] { loadShaft.Text, motorShaft.Text });
+            form.Close();
+        }
+
+        [Fact]
         public void HistoryListsRejectedTypesWithTheirReasons()
         {
             MainForm form = Ui.Start();
