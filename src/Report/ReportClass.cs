@@ -103,9 +103,10 @@ namespace BelveVik.Report
             }
             catch (COMException ex)
             {
-                // Only the error code treated as Word having been closed is swallowed. Any other
-                // COM failure propagates.
-                if (ex.ErrorCode != -2147418111) // the user closed word
+                // Only the error codes of Word having been closed (its objects disconnected, or
+                // its RPC server gone) are swallowed. Any other COM failure, such as a call that
+                // a busy Word rejects, propagates.
+                if (ex.ErrorCode != -2147417848 && ex.ErrorCode != -2147023174) // the user closed word
                 {
                     throw;
                 }
@@ -119,9 +120,9 @@ namespace BelveVik.Report
         private void SetBookmarkValue(string bookmarkName, Bitmap value)
         {
             // Save picture as temp. Word can insert picture only form file.
-            string filePath = Path.Combine(Application.StartupPath, "picture.png");
-            // A fixed file name in the startup folder is overwritten on each call and deleted once
-            // the picture is inserted.
+            string filePath = Path.Combine(Path.GetTempPath(), "picture.png");
+            // A fixed file name in the user's temp folder is overwritten on each call and deleted
+            // once the picture is inserted.
             value.Save(filePath, ImageFormat.Png);
 
             // Insert picture in report
