@@ -107,7 +107,10 @@ namespace BelveVik
 
         private void button1_Click(object sender, EventArgs e)
         {
-            motorsListView.SelectedItems[0].EnsureVisible();
+            if (motorsListView.SelectedItems.Count == 1)
+            {
+                motorsListView.SelectedItems[0].EnsureVisible();
+            }
         }
 
         /// <summary>
