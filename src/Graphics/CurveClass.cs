@@ -110,16 +110,16 @@ namespace BelveVik.Graphics
         /// </summary>
         public Image PaintImage(bool clearCanvas)
         {
-            System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image);
-            Paint(g, clearCanvas);
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image))
+                Paint(g, clearCanvas);
 
             return image;
         }
 
         public Bitmap PaintImage(Bitmap image, bool clearCanvas)
         {
-            System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image);
-            Paint(g, clearCanvas);
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image))
+                Paint(g, clearCanvas);
 
             return image;
         }
@@ -211,6 +211,7 @@ namespace BelveVik.Graphics
                     e.Graphics.DrawEllipse(pen, p.X - 4, p.Y - 4, 8, 8);
                     break;
             }
+            pen.Dispose();
         }
     }
 }

@@ -74,10 +74,11 @@ namespace BelveVik.Graphics
             {
                 if(e.GetType() == typeof(OverflowException))
                 {
-                    g.DrawString(ResourceFiles.MotorDataForm.MotorDataFormTexts.Input_InvalidInput,
-                        new Font("Arial",12), 
-                        Brushes.Red, 
-                        new Point(20,20));
+                    using (Font font = new Font("Arial",12))
+                        g.DrawString(ResourceFiles.MotorDataForm.MotorDataFormTexts.Input_InvalidInput,
+                            font, 
+                            Brushes.Red, 
+                            new Point(20,20));
                 }
             }
         }

@@ -20,7 +20,7 @@ namespace BelveVik.Graphics
 
         /// <summary>
         /// The DOL legend line uses this pen too, so the dash set here for a virtual curve also
-        /// shows in the legend and is not reset.
+        /// shows in the legend, until a real curve sets it back to solid.
         /// </summary>
         private Pen crossXpen = new Pen(dolLineColor, lineWidthForm);
         private Pen crossXpenSS = new Pen(nmlLineColor, lineWidthForm);
@@ -62,6 +62,10 @@ namespace BelveVik.Graphics
             {
                 crossXpen.DashStyle = System.Drawing.Drawing2D.DashStyle.Custom;
                 crossXpen.DashPattern = new float[] { 5.0F, 3.0F };
+            }
+            else
+            {
+                crossXpen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
             }
 
             lines.AddLine("CROSS-X LINE", point1, point2, crossXpen);

@@ -442,6 +442,8 @@ namespace BelveVik.Report
             // The picture goes to the end of the document via the built-in end-of-document
             // bookmark.
             SetBookmarkValue(bookmarkEOD, bitmap);
+            bitmap.Dispose();
+            panel.Dispose();
         }
 
         private void WriteCurrentCurve()
@@ -470,6 +472,8 @@ namespace BelveVik.Report
             
 
             SetBookmarkValue(bookmarkEOD, bitmap);
+            bitmap.Dispose();
+            panel.Dispose();
         }
         #endregion
     }
