@@ -123,7 +123,7 @@ namespace BelveVik.Graphics
                 ssP[i].Y = Math.Round((minY - ssP[i].Y) * scaleFactor, MidpointRounding.ToEven) + yMax;
 
             }
-            // The fixed indices 20 and 21 assume NumberOfPoints is 20; they pin the closing point
+            // The fixed indices 20 and 21 assume NumberOfPoints is 21; they pin the closing point
             // level with the last real point.
             dolP[21].Y = dolP[20].Y;
             ssP[21].Y = ssP[20].Y;
