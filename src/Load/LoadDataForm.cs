@@ -71,9 +71,9 @@ namespace BelveVik.Load
             this.loadTextLabel.Text = this.loadProperties.MomentOfInertiaMotorShaft.ToString();
             this.totalTextLabel.Text = this.loadProperties.MomentOfInertiaTotalShaft.ToString();
             this.gearRatioTextLabel.Text = this.loadProperties.GearRatio;
-            // When this changes the text, the handler parses it back. MomentOfInertiaLoadShaft
-            // then ends up rounded to two decimals.
-            this.loadShaftTextBox.Text = this.loadProperties.MomentOfInertiaLoadShaft.ToString("0.00");
+            // When this changes the text, the handler parses it back, so the text keeps every
+            // decimal that MomentOfInertiaLoadShaft shows.
+            this.loadShaftTextBox.Text = this.loadProperties.MomentOfInertiaLoadShaft.ToString();
 
             this.loadDataPropertyGrid.SelectedObject = this.loadProperties; 
 
@@ -104,7 +104,7 @@ namespace BelveVik.Load
         /// </summary>
         private void cancelButton_Click(object sender, EventArgs e)
         {
-            // Restores the curve snapshot taken before the editor was opened. If there is no
+            // Restores the curve snapshot taken before the editor was first opened. If there is no
             // snapshot, nothing is restored. The selected and user-edited load that the editor
             // replaced are put back by the caller, MainForm.editLoadButton_Click.
             if (this.userDefinedCurveSave != null)
@@ -136,7 +136,7 @@ namespace BelveVik.Load
                 loads.SelectedLoad.LoadShaftSpeed = loadProperties.LoadSpeed;
 
              // Stores the ratio of load-shaft inertia to motor Jrot. Example: 0.5 / 0.25 = 2.
-             loads.SelectedLoad.LoadData.MomentOfInertiaTransformedToMotorShaft = this.loadProperties.MomentOfInertiaLoadShaft / this.loadProperties.MomentOfInertiaJrot;
+             loads.SelectedLoad.LoadData.MomentOfInertiaTransformedToMotorShaft = this.loadProperties.MomentOfInertiaLoadShaft / this.motors.SelectedMotor.MotorData.Jrot;
 
             this.DialogResult = DialogResult.OK;
             this.Close();
@@ -151,11 +151,11 @@ namespace BelveVik.Load
         /// </summary>
         private void editButton_Click(object sender, EventArgs e)
         {
-            // The snapshot is taken before the editor opens, so that Cancel on this form can undo
-            // what the editor saved.
+            // The snapshot is taken before the editor first opens, so that Cancel on this form can
+            // undo all that the editor saved since.
             if (loads.UserEditedTypeCurve != null)
             {
-                this.userDefinedCurveSave = (LoadTypeCurveType)loads.UserEditedTypeCurve.Clone();
+                this.userDefinedCurveSave = this.userDefinedCurveSave ?? (LoadTypeCurveType)loads.UserEditedTypeCurve.Clone();
             }
             else
             {
@@ -167,10 +167,9 @@ namespace BelveVik.Load
             
             if(result == DialogResult.Cancel)
             {
-                // The editor was cancelled, so the snapshot is dropped and a later Cancel here
-                // does not overwrite the curve. The loads it replaced are put back only when this
-                // form is cancelled too.
-                this.userDefinedCurveSave = null;
+                // The editor was cancelled; the snapshot is kept, so a later Cancel here still
+                // undoes what the editor saved before. The loads it replaced are put back only
+                // when this form is cancelled too.
                 return;
             }
 
