@@ -73,6 +73,19 @@ namespace BelveVik.Softstarter
             historyList.Clear();
         }
 
+        /// <summary>
+        /// With no unit left, the outputs are reset to zero, empty or null.
+        /// </summary>
+        protected void ClearOutputProperties()
+        {
+            outputProperties.RatedCurrent = 0;
+            outputProperties.TypeDesignation = string.Empty;
+            outputProperties.MaxVoltage = 0;
+            outputProperties.NumberOfStarts = 0;
+            outputProperties.FaultContacts = null;
+            outputProperties.SupplyVoltages = null;
+        }
+
         public virtual void Calculate(CalculationMethods calcMethod)
         {
             throw new NotImplementedException("Calculate not implemented in subclass " + GetType().Name + ".");

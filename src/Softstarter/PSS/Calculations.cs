@@ -78,13 +78,7 @@ namespace BelveVik.Softstarter.PSS
             }
             else
             {
-                outputProperties.RatedCurrent = 0;
-                outputProperties.TypeDesignation = string.Empty;
-                outputProperties.MaxVoltage = 0;
-                outputProperties.NumberOfStarts = 0;
-
-                outputProperties.FaultContacts = null;
-                outputProperties.SupplyVoltages = null;
+                ClearOutputProperties();
             }
             // Set even when nothing fits. The report recognises this family by name to show no
             // overload relay.
@@ -134,13 +128,7 @@ namespace BelveVik.Softstarter.PSS
             }
             else
             {
-                outputProperties.RatedCurrent = 0;
-                outputProperties.TypeDesignation = string.Empty;
-                outputProperties.MaxVoltage = 0;
-                outputProperties.NumberOfStarts = 0;
-
-                outputProperties.FaultContacts = null;
-                outputProperties.SupplyVoltages = null;
+                ClearOutputProperties();
             }
             outputProperties.OLClass = "-";
         }

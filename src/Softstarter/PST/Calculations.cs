@@ -134,12 +134,7 @@ namespace BelveVik.Softstarter.PST
             }
             else
             {
-                outputProperties.RatedCurrent = 0;
-                outputProperties.TypeDesignation = string.Empty;
-                outputProperties.MaxVoltage = 0;
-                outputProperties.NumberOfStarts = 0;
-                outputProperties.FaultContacts = null;
-                outputProperties.SupplyVoltages = null;
+                ClearOutputProperties();
             }
         }
         #endregion

@@ -110,13 +110,7 @@ namespace BelveVik.Softstarter.PSTB
             }
             else
             {
-                // With no unit left, the outputs are reset to zero, empty or null.
-                outputProperties.RatedCurrent = 0;
-                outputProperties.TypeDesignation = string.Empty;
-                outputProperties.MaxVoltage = 0;
-                outputProperties.NumberOfStarts = 0;
-                outputProperties.FaultContacts = null;
-                outputProperties.SupplyVoltages = null;
+                ClearOutputProperties();
             }
         }
     }
