@@ -20,7 +20,7 @@ namespace BelveVik
         private SelectedLoadClass selectedLoad;
         private SelectedLoadClass userEditedLoad;
         private LoadTypeCurveType userEditedTypeCurve;
-        private ArrayList typeOfLoadDataSoruce;
+        private ArrayList typeOfLoadDataSource;
 
         public SelectedLoadClass SelectedLoad
         {
@@ -40,9 +40,9 @@ namespace BelveVik
             set { userEditedTypeCurve = value; }
         }
 
-        public ArrayList TypeOfLoadDataSoruce
+        public ArrayList TypeOfLoadDataSource
         {
-            get { return typeOfLoadDataSoruce; }
+            get { return typeOfLoadDataSource; }
         }
 
         private string LoadsDbFullPath = string.Concat(StaticClass.GetDbPath(), "loadsDB.psx");
@@ -55,7 +55,7 @@ namespace BelveVik
             DataClass dataClass = new DataClass();
             loadList = (LoadData)dataClass.ReadData(loadList, LoadsDbFullPath);
 
-            FillTypeOfLoadDataSoruce();
+            FillTypeOfLoadDataSource();
         }
 
         #endregion
@@ -140,36 +140,36 @@ namespace BelveVik
 
         internal void RefreshTypeOfLoadDataSource()
         {
-            FillTypeOfLoadDataSoruce();
+            FillTypeOfLoadDataSource();
         }
 
         internal void SetSelectedLoad(int selectedLoadIndex)
         {
-            FindLoad(((DictionaryEntry)typeOfLoadDataSoruce[selectedLoadIndex]).Key.ToString());
+            FindLoad(((DictionaryEntry)typeOfLoadDataSource[selectedLoadIndex]).Key.ToString());
         }
 
         #endregion Public methods
 
         #region Private methods
 
-        private void FillTypeOfLoadDataSoruce()
+        private void FillTypeOfLoadDataSource()
         {
             // Rebuilt in a fixed order: None first, then the database loads, and the user-edited
             // load last if one exists. Keys are names and the values are localized display texts.
-            typeOfLoadDataSoruce = new ArrayList();
+            typeOfLoadDataSource = new ArrayList();
 
             string typeOfLoadName = MainFormTexts.TypeOfLoad_None;
-            typeOfLoadDataSoruce.Add(new DictionaryEntry(StaticClass.TypeOfLoadKeyNone, typeOfLoadName));
+            typeOfLoadDataSource.Add(new DictionaryEntry(StaticClass.TypeOfLoadKeyNone, typeOfLoadName));
 
             foreach (TypeOfLoadType typeOfLoad in loadList.TypeOfLoadList)
             {
                 typeOfLoadName = MainFormTexts.ResourceManager.GetString(StaticClass.TypeOfLoadResourcePrefix + typeOfLoad.Name.Replace(" ", ""));
-                typeOfLoadDataSoruce.Add(new DictionaryEntry(typeOfLoad.Name, typeOfLoadName));
+                typeOfLoadDataSource.Add(new DictionaryEntry(typeOfLoad.Name, typeOfLoadName));
             }
 
             if (UserEditedLoad != null)
             {
-                typeOfLoadDataSoruce.Add(new DictionaryEntry(USEREDITEDLOAD, UserEditedLoad.LoadData.Name));
+                typeOfLoadDataSource.Add(new DictionaryEntry(USEREDITEDLOAD, UserEditedLoad.LoadData.Name));
             }
         }
 

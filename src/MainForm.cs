@@ -1221,12 +1221,12 @@ namespace BelveVik
 			// frequency.
 			if (manufacturerTextBox.Text == "")
 			{
-				string frequncyRestore = frequencyComboBox.Text;
+				string frequencyRestore = frequencyComboBox.Text;
 				frequencyComboBox.Text = "50";
 
 				motors.FindMotor(ProjectClass.NumberOfPoles.Value, ProjectClass.RatedPower.Value);
 
-				frequencyComboBox.Text = frequncyRestore;
+				frequencyComboBox.Text = frequencyRestore;
 			}
 
 			if (motors.SelectedMotor != null)
@@ -1342,7 +1342,7 @@ namespace BelveVik
 			// Set after UpdateAfterMotorChange and the handlers fired above.
 			motors.IsDefaultMotorSelected = true;
 
-			typeOfLoadComboBox.DataSource = loads.TypeOfLoadDataSoruce;
+			typeOfLoadComboBox.DataSource = loads.TypeOfLoadDataSource;
 
 			if (typeOfLoadComboBox.Items.Count > 0)
 				typeOfLoadComboBox.SelectedIndex = 0;
@@ -1351,24 +1351,24 @@ namespace BelveVik
 		private void FillTypeOfLoadComboBox()
 		{
 			loads.RefreshTypeOfLoadDataSource();
-			typeOfLoadComboBox.DataSource = loads.TypeOfLoadDataSoruce;
+			typeOfLoadComboBox.DataSource = loads.TypeOfLoadDataSource;
 		}
 
 		/// <summary>
-		/// The value is a time in seconds: the start time at full starting current, not a current.
+		/// The minimum starting time, in seconds, is the start time at full starting current.
 		/// </summary>
 		private void ShowMinStartingTime()
 		{
-			double minRelativeStartingCurrent = CalcUsingRelativeStartingCurrent(motors.SelectedMotor.MotorData.RtdIst400, true);
+			double minStartingTime = CalcUsingRelativeStartingCurrent(motors.SelectedMotor.MotorData.RtdIst400, true);
 
 			// From 9.95 up, "0.0" would print 10.0, so whole seconds are shown instead. For
 			// example, 9.96 is shown as "10 s" and 9.94 as "9.9 s".
-			if (minRelativeStartingCurrent >= 9.95)
+			if (minStartingTime >= 9.95)
 				minimumStartingTimeLabel.Text = MainFormTexts.CalcTab_MinimumStartingTime +
-				" " + minRelativeStartingCurrent.ToString("0") + " s.";
+				" " + minStartingTime.ToString("0") + " s.";
 			else
 				minimumStartingTimeLabel.Text = MainFormTexts.CalcTab_MinimumStartingTime +
-				" " + minRelativeStartingCurrent.ToString("0.0") + " s.";
+				" " + minStartingTime.ToString("0.0") + " s.";
 		}
 
 		/// <summary>
@@ -1376,16 +1376,16 @@ namespace BelveVik
 		/// ProjectClass.RelativeStartingCurrent is saved and put back, but
 		/// NewAbsoluteStartingCurrent keeps the value computed here.
 		/// </summary>
-		private double CalcUsingRelativeStartingCurrent(double ratedStartingCurrent, bool showInitCurve)
+		private double CalcUsingRelativeStartingCurrent(double relativeStartingCurrent, bool showInitCurve)
 		{
 			// The rated current is rounded to 0.1 first, then the product is rounded again; the
 			// *100 and /100 cancel. Example: relative 3.05 and rated 21.67 give 21.7 × 3.05 =
 			// 66.185, shown as 66.2.
 			motors.SelectedMotor.NewAbsoluteStartingCurrent = 
-				Convert.ToDouble((ratedStartingCurrent * 100 * Convert.ToDouble(motors.SelectedMotor.MotorData.RtdIn400.ToString("0.0"))/100).ToString("0.0"));
+				Convert.ToDouble((relativeStartingCurrent * 100 * Convert.ToDouble(motors.SelectedMotor.MotorData.RtdIn400.ToString("0.0"))/100).ToString("0.0"));
 			
 			double savedStartingCurrentValue = ProjectClass.RelativeStartingCurrent.Value;
-			ProjectClass.RelativeStartingCurrent = ratedStartingCurrent;
+			ProjectClass.RelativeStartingCurrent = relativeStartingCurrent;
 
 			Points motorTorqueCurvePoints = motors.SelectedMotor.FindDOLTorqueCurvePoints();
 			motors.SelectedMotor.GetMotorCurrentCurvePoints();
@@ -1484,23 +1484,23 @@ namespace BelveVik
 
 		private void SaveProjectAs()
 		{
-			SaveFileDialog openFileDialog = new SaveFileDialog();
+			SaveFileDialog saveFileDialog = new SaveFileDialog();
 
-			openFileDialog.Filter = "Belvevik3 Project|*.ppx";
+			saveFileDialog.Filter = "Belvevik3 Project|*.ppx";
 
-			DialogResult result = openFileDialog.ShowDialog();
+			DialogResult result = saveFileDialog.ShowDialog();
 
 			if (result == DialogResult.Cancel)
 				return;
 
-			SaveProject(openFileDialog.FileName);
-			workingProjectFileName = openFileDialog.FileName;
+			SaveProject(saveFileDialog.FileName);
+			workingProjectFileName = saveFileDialog.FileName;
 		}
 
 		private void SaveProject(string fileName)
 		{
 			int numberOfStarts = -1;
-			int pULevel = 50;
+			int onFactor = 50;
 			bool userEditedMotor = false;
 
 			if (manufacturerTextBox.Text != "")
@@ -1509,12 +1509,12 @@ namespace BelveVik
 			// TryParse writes 0 on failure, so an empty starts box saves 0, not -1. On load, 0 and
 			// -1 both leave the box unchecked.
 			Int32.TryParse(startsPerHourTextBox.Text, out numberOfStarts);
-			Int32.TryParse(onTextBox.Text, out pULevel);
+			Int32.TryParse(onTextBox.Text, out onFactor);
 
 			DataClass projectSaver = new DataClass();
 			projectSaver.SaveProject(fileName, motors, loads, 
 				byPassContactorCheckBox.Checked,
-				numberOfStarts, pULevel, typeOfLoadComboBox.SelectedIndex, userEditedMotor);
+				numberOfStarts, onFactor, typeOfLoadComboBox.SelectedIndex, userEditedMotor);
 		}
 
 		/// <summary>
@@ -1961,8 +1961,8 @@ namespace BelveVik
 				// chosen frequency, as the list showed it, and the form refreshes; 60 Hz gives 1.2.
 				// The saved ratio is put back afterwards.
 				motors.FrequencyRatio = (decimal)ProjectClass.ToNullableInt(frequencyComboBox.Text).Value / 50;
-				motors.SelectedMotor.MotorData.RtdSpeed400 = MotorClass.GetMotorSpeed2(motors.SelectedMotor.MotorData.RtdSpeed400, motors.FrequencyRatio);
-				VoltageOrFrequenceChanged();
+				motors.SelectedMotor.MotorData.RtdSpeed400 = MotorClass.GetMotorSpeed(motors.SelectedMotor.MotorData.RtdSpeed400, motors.FrequencyRatio);
+				VoltageOrFrequencyChanged();
 
 				UpdateAfterMotorChange();		// Should be obsolete but is safe
 
@@ -2033,10 +2033,10 @@ namespace BelveVik
 
 		private void mainVoltageComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			VoltageOrFrequenceChanged();
+			VoltageOrFrequencyChanged();
 		}
 
-		private void VoltageOrFrequenceChanged()
+		private void VoltageOrFrequencyChanged()
 		{
 			int? frequencySavedValue = ProjectClass.Frequency;
 
@@ -2056,7 +2056,7 @@ namespace BelveVik
 							// rescaled with it, then the ratio is floored at 1. Going from 60 to
 							// 50 Hz rescales with 0.833 but leaves 1.
 							motors.FrequencyRatio = (decimal)ProjectClass.Frequency.Value / (decimal)frequencySavedValue.Value;
-							motors.SelectedMotor.MotorData.RtdSpeed400 = MotorClass.GetMotorSpeed2(motors.SelectedMotor.MotorData.RtdSpeed400, motors.FrequencyRatio);
+							motors.SelectedMotor.MotorData.RtdSpeed400 = MotorClass.GetMotorSpeed(motors.SelectedMotor.MotorData.RtdSpeed400, motors.FrequencyRatio);
 
 							if (motors.FrequencyRatio < 1)
 								motors.FrequencyRatio = 1;
@@ -2079,7 +2079,7 @@ namespace BelveVik
 
 		private void frequencyComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			VoltageOrFrequenceChanged();
+			VoltageOrFrequencyChanged();
 		}
 
 		private void editMotorButton_Click(object sender, EventArgs e)
@@ -2313,14 +2313,14 @@ namespace BelveVik
 
 			if (relativeTorqueTextBox.Focused && newRelativeStartingTorque != null)
 			{
-				double newStartingTorque = motors.SelectedMotor.GetAbsoulteStartingTorque(newRelativeStartingTorque.Value);
-				double newStartingCurrent = motors.SelectedMotor.GetNewRelativeStartingCurrent(newStartingTorque);
-				double newAbsoulteStartingCurrent = motors.SelectedMotor.GetStartingCurrent(newStartingTorque);
+				double newStartingTorque = motors.SelectedMotor.GetAbsoluteStartingTorque(newRelativeStartingTorque.Value);
+				double newRelativeStartingCurrent = motors.SelectedMotor.GetNewRelativeStartingCurrent(newStartingTorque);
+				double newAbsoluteStartingCurrent = motors.SelectedMotor.GetStartingCurrent(newStartingTorque);
 
 				motors.SelectedMotor.NewAbsoluteStartingTorque = newStartingTorque;
-				motors.SelectedMotor.NewAbsoluteStartingCurrent = newAbsoulteStartingCurrent;
+				motors.SelectedMotor.NewAbsoluteStartingCurrent = newAbsoluteStartingCurrent;
 
-				ProjectClass.RelativeStartingCurrent = newStartingCurrent;
+				ProjectClass.RelativeStartingCurrent = newRelativeStartingCurrent;
 				relativeCurrentTextBox.Text = ProjectClass.RelativeStartingCurrent.Value.ToString("0.0");
 
 				CalcShowCurves();
@@ -2424,7 +2424,7 @@ namespace BelveVik
 			}
 
 			typeOfLoadComboBox.SelectedIndexChanged -= new EventHandler(typeOfLoadComboBox_SelectedIndexChanged);
-			typeOfLoadComboBox.DataSource = loads.TypeOfLoadDataSoruce;
+			typeOfLoadComboBox.DataSource = loads.TypeOfLoadDataSource;
 			typeOfLoadComboBox.SelectedIndexChanged += new EventHandler(typeOfLoadComboBox_SelectedIndexChanged);
 
 			// A user-edited load (curve index -1) is taken to be the last entry of the data
@@ -2864,17 +2864,16 @@ namespace BelveVik
 		}
 
 		/// <summary>
-		/// The variable holds a number of starts. Only the upper cap of 120 is checked; SelectAll
-		/// lets the next keystroke replace it.
+		/// Only the upper cap of 120 is checked; SelectAll lets the next keystroke replace it.
 		/// </summary>
 		private void startsPerHourTextBox_TextChanged(object sender, EventArgs e)
 		{
-			int onFactor;
+			int numberOfStarts;
 
-			if (!Int32.TryParse(startsPerHourTextBox.Text, out onFactor))
+			if (!Int32.TryParse(startsPerHourTextBox.Text, out numberOfStarts))
 				return;
 
-			if (onFactor > 120)
+			if (numberOfStarts > 120)
 			{
 				MessageBox.Show(MainFormTexts.ResultTab_NumberOfStartsTooHighWarning);
 

@@ -286,7 +286,7 @@ namespace BelveVik
         /// <summary>
         /// Method that returns the rated speed of a motor when frequency ratio different than 1.
         /// </summary>
-        public static int GetMotorSpeed2(int speed, decimal ratio)
+        public static int GetMotorSpeed(int speed, decimal ratio)
         {
             // Frequency must be set, although the result uses only speed and ratio.
             if(ProjectClass.Frequency == null)

@@ -43,9 +43,9 @@ namespace BelveVik
                     // Add item to list view
                     string[] textRow = { motor.MotorProperties.RtdPower.ToString(), 
                                          motor.TypeDesignation, 
-                                         MotorClass.GetMotorSpeed2(motor.MotorProperties.RtdSpeed400, motors.FrequencyRatio).ToString(), 
+                                         MotorClass.GetMotorSpeed(motor.MotorProperties.RtdSpeed400, motors.FrequencyRatio).ToString(), 
                                          MotorClass.RecalcMotorRatedCurrent(motor.MotorProperties.RtdIn400).ToString(),
-                                         MotorClass.RecalcMotorRatedTorque(motor.MotorProperties.RtdTn, motor.MotorProperties.RtdPower, MotorClass.GetMotorSpeed2(motor.MotorProperties.RtdSpeed400, motors.FrequencyRatio)).ToString("0.#")};
+                                         MotorClass.RecalcMotorRatedTorque(motor.MotorProperties.RtdTn, motor.MotorProperties.RtdPower, MotorClass.GetMotorSpeed(motor.MotorProperties.RtdSpeed400, motors.FrequencyRatio)).ToString("0.#")};
                     ListViewItem item = new ListViewItem(textRow);
 
                     // If several listed motors share the designation, the last one is selected.

@@ -305,9 +305,9 @@ namespace BelveVik
 			// motors.SelectedMotor, not from this instance.
 			double rtdTn = (30 * ratedPower) / (System.Math.PI * rtdSpeed);
 			// I = P/(sqrt(3)*U*0.85). For example, 11000/(1.732*400*0.85) is about 18.7 A.
-			double rtdIst = ratedPower / (System.Math.Sqrt (3) * ProjectClass.MainVoltage.Value * 0.85);
+			double rtdIn = ratedPower / (System.Math.Sqrt (3) * ProjectClass.MainVoltage.Value * 0.85);
 			selectedMotor.MotorProperties.RtdTn = rtdTn;
-			selectedMotor.MotorProperties.RtdIn400 = rtdIst;
+			selectedMotor.MotorProperties.RtdIn400 = rtdIn;
 		}
 
 		public void CalcRtdTorqueRtdCurrent()
@@ -366,12 +366,12 @@ namespace BelveVik
 			int[] motorCurrentList = motors.MotorList.MotorCurrentList[0].Values;
 			// Rated current is rounded to one decimal through a string round trip in the current
 			// culture.
-			double rtdIst = System.Convert.ToDouble (selectedMotor.MotorProperties.RtdIn400.ToString ("0.0"));
+			double rtdIn = System.Convert.ToDouble (selectedMotor.MotorProperties.RtdIn400.ToString ("0.0"));
 			// With zero rated current every list keeps its previous contents.
-			if (rtdIst == 0)
+			if (rtdIn == 0)
 				return;
 			
-			double newStartingCurrent = selectedMotor.MotorProperties.RtdIst400 / (motorCurrentList[0] / 100.0);
+			double currentTableScale = selectedMotor.MotorProperties.RtdIst400 / (motorCurrentList[0] / 100.0);
 			
 			this.CurrentDOLAbsValues.Clear();
 			this.CurrentDOLRelValues.Clear();
@@ -379,22 +379,22 @@ namespace BelveVik
 			double relativCurrent = 0;
 			foreach (int value in motorCurrentList)
 			{
-				absoluteCurrent = ((value * newStartingCurrent) * rtdIst) / 100;
-				relativCurrent = absoluteCurrent / rtdIst;
+				absoluteCurrent = ((value * currentTableScale) * rtdIn) / 100;
+				relativCurrent = absoluteCurrent / rtdIn;
 				
 				currentDOLAbsValues.Add (absoluteCurrent);
 				currentDOLRelValues.Add (relativCurrent);
 			}
 
 			// The last point is pinned to exactly rated current (relative value 1).
-			this.currentDOLAbsValues[StaticClass.NumberOfPoints - 1] = rtdIst;
+			this.currentDOLAbsValues[StaticClass.NumberOfPoints - 1] = rtdIn;
 			this.currentDOLRelValues[StaticClass.NumberOfPoints - 1] = 1;
 			
 			// The limited-current lists are limited only when a positive relative starting current
 			// is set. Otherwise they take the DOL values.
 			if (ProjectClass.RelativeStartingCurrent != null && ProjectClass.RelativeStartingCurrent.Value > 0)
 			{
-				double currentValue = rtdIst * ProjectClass.RelativeStartingCurrent.Value;
+				double currentValue = rtdIn * ProjectClass.RelativeStartingCurrent.Value;
 				this.newStartingCurrent = ProjectClass.RelativeStartingCurrent.Value * 100;
 				this.currentAbsValues.Clear();
 				this.currentRelValues.Clear();
@@ -499,8 +499,8 @@ namespace BelveVik
 		{
 			double[] tempM;
 			double[] omegaMkt;
-			double[] DeltaT;
-			double[] tempU;
+			double[] averageTorque;
+			double[] stepTime;
 			double[] DeltaOmega;
 			double[] ux;
 			int i, j, l, k;
@@ -541,10 +541,10 @@ namespace BelveVik
 			
 			tempM = new double[StaticClass.NumberOfPoints];
 			omegaMkt = new double[StaticClass.NumberOfPoints];
-			DeltaT = new double[StaticClass.NumberOfPoints];
+			averageTorque = new double[StaticClass.NumberOfPoints];
 			DeltaOmega = new double[StaticClass.NumberOfPoints];
 			ux = new double[StaticClass.NumberOfPoints];
-			tempU = new double[StaticClass.NumberOfPoints];
+			stepTime = new double[StaticClass.NumberOfPoints];
 			
 			for (i = 0; i < StaticClass.NumberOfPoints; i++)
 			{
@@ -561,37 +561,35 @@ namespace BelveVik
 			
 			for (j = 0; j < StaticClass.NumberOfPoints - 1; j++)
 			{
-				// Despite the name, this holds the average accelerating torque of the step, not a
-				// time.
-				DeltaT[j + 1] = (tempM[j] + tempM[j + 1])/2; // Durchschnittliche Beschleunigung
+				averageTorque[j + 1] = (tempM[j] + tempM[j + 1])/2; // Durchschnittliche Beschleunigung
 				DeltaOmega[j + 1] = omegaMkt[j + 1] - omegaMkt[j]; // Erreichter Drehzahlzuwachs
 			}
 			
 			for (l = 0; l < StaticClass.NumberOfPoints - 1; l++)
 			{
-				if (DeltaT[l + 1] == 0)
+				if (averageTorque[l + 1] == 0)
 				{
 					// With zero accelerating torque, the step time is computed with a divisor of
 					// 1.
-					tempU[l + 1] = (moment * DeltaOmega[l + 1] / 1);
+					stepTime[l + 1] = (moment * DeltaOmega[l + 1] / 1);
 				}
 				else
 				{
-					tempU[l + 1] = (moment * DeltaOmega[l + 1] / DeltaT[l + 1]);
+					stepTime[l + 1] = (moment * DeltaOmega[l + 1] / averageTorque[l + 1]);
 				}
 				
 				// A step cannot be shorter than the time the ramp needs to raise the voltage by
 				// the difference between the two points.
-				if ((ux[l + 1] - ux[l]) / startRamp >  tempU[l + 1])
+				if ((ux[l + 1] - ux[l]) / startRamp >  stepTime[l + 1])
 				{					
-					tempU[l + 1] = (ux[l + 1] - ux[l]) / startRamp;
+					stepTime[l + 1] = (ux[l + 1] - ux[l]) / startRamp;
 				}
 			}
 			
 			this.StartingTime = 0;
 			for (k = 0; k < StaticClass.NumberOfPoints - 1; k++)
 			{
-				this.StartingTime = this.StartingTime + tempU[k + 1];
+				this.StartingTime = this.StartingTime + stepTime[k + 1];
 			}
 		}
 
@@ -614,7 +612,7 @@ namespace BelveVik
 			return curr;
 		}
 
-		public double GetAbsoulteStartingTorque (double newRelativeStartingTorque)
+		public double GetAbsoluteStartingTorque (double newRelativeStartingTorque)
 		{
 			double newAbsTorque = selectedMotor.MotorProperties.RtdTn * newRelativeStartingTorque;
 			return newAbsTorque;

@@ -177,7 +177,7 @@ namespace BelveVik.Data
             return decrypted;
         }
 
-        internal void SaveProject(string fileName, MotorClass motors, LoadClass loads, bool byPassConnector,
+        internal void SaveProject(string fileName, MotorClass motors, LoadClass loads, bool byPassContactor,
                                   int numberOfStarts, int onFactor, int selectedLoadIndex,
                                   bool saveManufacturerAndTypeDesignation)
         {
@@ -190,13 +190,13 @@ namespace BelveVik.Data
             project.SelectedMotor = motors.SelectedMotor.GetMotorDataType();
             
             project.AmbientTemperature = ProjectClass.AmbientTemperature.Value;
-            project.ByPassContactor = byPassConnector;
+            project.ByPassContactor = byPassContactor;
             project.Frequency = ProjectClass.Frequency.Value;
             project.MainVolatage = ProjectClass.MainVoltage.Value;
             project.MaxAltitude = ProjectClass.MaxAltitude.Value;
             project.NumberOfStarts = numberOfStarts;
             project.OnFactor = onFactor;
-            project.ByPassContactor = byPassConnector;
+            project.ByPassContactor = byPassContactor;
 
             if (saveManufacturerAndTypeDesignation)
             {

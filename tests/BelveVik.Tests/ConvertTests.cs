@@ -35,8 +35,8 @@ namespace BelveVik.Tests
             Assert.Equal(4, motors.SelectedMotor.MotorData.Poles);
             Assert.Equal(File.ReadAllLines(Path.Combine(Csv, "MotorsDB.csv")).Length - 2, motors.MotorList.MotorData.Length);
             LoadClass loads = new LoadClass();
-            Assert.Equal(17, loads.TypeOfLoadDataSoruce.Count);
-            var texts = loads.TypeOfLoadDataSoruce.Cast<System.Collections.DictionaryEntry>().Select(entry => entry.Value).ToList();
+            Assert.Equal(17, loads.TypeOfLoadDataSource.Count);
+            var texts = loads.TypeOfLoadDataSource.Cast<System.Collections.DictionaryEntry>().Select(entry => entry.Value).ToList();
             Assert.DoesNotContain(null, texts);
             Assert.Contains("Centrifugal fan or liquid pump 2", texts);
             SoftStarterClass starters = new SoftStarterClass();
