@@ -102,25 +102,25 @@ namespace BelveVik.Graphics
             int yRatedCurrentPoint = (int)(yMin - Math.Round(difference / ratedStartingCurrent, MidpointRounding.ToEven));
 
             // max, min yPointer i starting case
-            int maxY = Int32.MaxValue;
-            int minY = Int32.MinValue;
+            int minCurrent = Int32.MaxValue;
+            int maxCurrent = Int32.MinValue;
             for (int i = 0; i < StaticClass.NumberOfPoints; i++)
             {
-                minY = (int)(Math.Max(dolP[i].Y, minY));
-                maxY = (int)Math.Min(dolP[i].Y, maxY);
+                maxCurrent = (int)(Math.Max(dolP[i].Y, maxCurrent));
+                minCurrent = (int)Math.Min(dolP[i].Y, minCurrent);
             }
             // Defines yslice based on max, min values
 
             difference = yRatedCurrentPoint - yMax;
             // If every direct-on-line point has the same y this is zero, and the scale factor
             // becomes infinite or NaN.
-            int currentYDifference = minY - maxY;
+            int currentYDifference = maxCurrent - minCurrent;
             double scaleFactor = difference / currentYDifference;
             // The loop includes index NumberOfPoints, so the closing point is scaled too.
             for (int i = 0; i < StaticClass.NumberOfPoints + 1; i++)
             {
-                dolP[i].Y = Math.Round((minY - dolP[i].Y) * scaleFactor, MidpointRounding.ToEven) + yMax;
-                ssP[i].Y = Math.Round((minY - ssP[i].Y) * scaleFactor, MidpointRounding.ToEven) + yMax;
+                dolP[i].Y = Math.Round((maxCurrent - dolP[i].Y) * scaleFactor, MidpointRounding.ToEven) + yMax;
+                ssP[i].Y = Math.Round((maxCurrent - ssP[i].Y) * scaleFactor, MidpointRounding.ToEven) + yMax;
 
             }
             // The fixed indices 20 and 21 assume NumberOfPoints is 21; they pin the closing point

@@ -110,13 +110,13 @@ namespace BelveVik.Graphics
             texts.AddText("LEGEND TEXT LOAD", ResourceFiles.Report.ReportTexts.Legend_LoadTorque, p3, Brushes.Black);
         }
 
-        private Points FindLoadYPoints(Points loadPoints, Points calcLoadPoints, double yMaxHitPoint, int powerInServie)
+        private Points FindLoadYPoints(Points loadPoints, Points calcLoadPoints, double yMaxHitPoint, int powerInService)
         {
             // Screen Y grows downward, and yMin is the x-axis row. Example: yMin 400, hit 100,
             // power 80 gives calcYMax 160 and 2.4 px per percent, so a 50 % point lands at Y 280.
             double yDistanceToXAxis = yMin - yMaxHitPoint;
-            double olDistanceToLoadCurve = yDistanceToXAxis / 100;
-            double loadCurveEstimatedDistance = olDistanceToLoadCurve * powerInServie;
+            double yDistancePerPercent = yDistanceToXAxis / 100;
+            double loadCurveEstimatedDistance = yDistancePerPercent * powerInService;
             double calcYMax = yMaxHitPoint + (yDistanceToXAxis - loadCurveEstimatedDistance);
 
             double calcYDistance = (((double)yMin) - ((double)calcYMax)) / 100.0;

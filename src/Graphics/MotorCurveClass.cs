@@ -176,28 +176,28 @@ namespace BelveVik.Graphics
                 minVal = (int)Math.Min(minVal, dolPoints[i].Y);
             }
 
-            int axisLegth = (int)(yMin - yMax);
-            double yStep = axisLegth / Math.Round(absMax, 0);
+            int axisLength = (int)(yMin - yMax);
+            double yStep = axisLength / Math.Round(absMax, 0);
 
             // The loop stops after the pass where i first exceeds absMin, so the offset is absMin
             // + 2 steps, capped at absMax + 1. With a 300 px axis, absMax 300 and absMin 50, yStep
             // is 1 and the offset is 52 px above yMin.
-            double linbject = 0;
+            double yOffset = 0;
             for (int i = 0; i <= (int)Math.Round(absMax, MidpointRounding.ToEven); i++)
             {
-                linbject += yStep;
+                yOffset += yStep;
                 if (i > Math.Round(absMin, MidpointRounding.ToEven))
                 {
                     break;
                 }
             }
-            int yMinTopFix = (int)Math.Round(yMin - linbject, MidpointRounding.ToEven);
+            int yMinTopFix = (int)Math.Round(yMin - yOffset, MidpointRounding.ToEven);
 
-            int absValue = maxVal - minVal;
-            axisLegth = (int)(yMinTopFix - yMax);
+            int valueRange = maxVal - minVal;
+            axisLength = (int)(yMinTopFix - yMax);
             // A flat DOL curve (maxVal equal to minVal) divides by zero here and gives non-finite
             // heights.
-            double yRatio = axisLegth / (double)absValue;
+            double yRatio = axisLength / (double)valueRange;
 
             for (int i = 0; i < StaticClass.NumberOfPoints; i++)
             {

@@ -292,25 +292,25 @@ namespace BelveVik.PropertyGridProperties
 		#region Private
 		private void SetValues()
 		{
-			MotorDataPropertiesType t =  motor.MotorData;
+			MotorDataPropertiesType motorData =  motor.MotorData;
 			
 			manufacturer = motor.Manufacturer;
 			typeDesignation = motor.TypeDesignation;
-			ratedPower = t.RtdPower; 
-			ratedCurrent = t.RtdIn400; 
-			ratedTorque = t.RtdTn; 
-			relativeStartingCurrent = t.RtdIst400; 
-			relativeStartingTorque = t.RtdTst400; 
-			relativeMaximumTorque = t.RtdTmax400; 
-			numberOfPoles = t.Poles; 
-			ratedSpeed = t.RtdSpeed400;
+			ratedPower = motorData.RtdPower; 
+			ratedCurrent = motorData.RtdIn400; 
+			ratedTorque = motorData.RtdTn; 
+			relativeStartingCurrent = motorData.RtdIst400; 
+			relativeStartingTorque = motorData.RtdTst400; 
+			relativeMaximumTorque = motorData.RtdTmax400; 
+			numberOfPoles = motorData.Poles; 
+			ratedSpeed = motorData.RtdSpeed400;
 			mainVoltage = ProjectClass.MainVoltage.Value;
 			frequency = ProjectClass.Frequency.Value;
-			momentOfInertia = t.Jrot;
-			motorTorqueTypeCurve = t.Tcode;
+			momentOfInertia = motorData.Jrot;
+			motorTorqueTypeCurve = motorData.Tcode;
 			// Must come after frequency is set, because GetMotorSlip reads the frequency field
 			// rather than a parameter.
-			slip = GetMotorSlip(t.RtdSpeed400, t.Poles);
+			slip = GetMotorSlip(motorData.RtdSpeed400, motorData.Poles);
 		}
 		private int GetMotorSlip(int ratedSpeed, int noOfPoles)
 		{
@@ -318,10 +318,10 @@ namespace BelveVik.PropertyGridProperties
 			// Example: 50 Hz and 4 poles give 1500 rpm, 60 Hz and 4 poles give 1800 rpm.
 			int speedOnNoLoad = (int)Math.Round(frequency/50f * (6000f / noOfPoles), MidpointRounding.ToEven);
 
-			double temp = (double)ratedSpeed / (double)speedOnNoLoad;
+			double speedRatio = (double)ratedSpeed / (double)speedOnNoLoad;
 			// Slip in whole percent of synchronous speed. Example: 1450 rpm against 1500 rpm is
 			// 0.9667, which rounds to 97, so slip is 3. Exact halves round to even.
-			int slip = (100 - (int)Math.Round(temp * 100, MidpointRounding.ToEven));
+			int slip = (100 - (int)Math.Round(speedRatio * 100, MidpointRounding.ToEven));
 
 			return slip;
 		}
@@ -354,10 +354,10 @@ namespace BelveVik.PropertyGridProperties
 		{
 			// The torque points are derived from the first point set, so these calls must stay in
 			// this order.
-			Points currentPoints = motor.FindDOLTorqueCurvePoints();
+			Points dolTorquePoints = motor.FindDOLTorqueCurvePoints();
 			motor.GetMotorCurrentCurvePoints();
-			Points torquePoints = motor.FindTorqueCurvePoints(currentPoints);
-			motorCurve.CalcTorqueCurves(currentPoints, torquePoints, motor.GetMinTorqueDOLAbsValue(), motor.GetMaxTorqueDOLAbsValue());
+			Points torquePoints = motor.FindTorqueCurvePoints(dolTorquePoints);
+			motorCurve.CalcTorqueCurves(dolTorquePoints, torquePoints, motor.GetMinTorqueDOLAbsValue(), motor.GetMaxTorqueDOLAbsValue());
 			motorCurve.DefineTorqueCurveDOL(false);
 		}
 		#endregion Private
