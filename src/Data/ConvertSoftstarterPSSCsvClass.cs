@@ -19,7 +19,7 @@ namespace BelveVik.Data {
             dClass.WriteData(ssData, StaticClass.GetModulesPath() + ConvertSoftstarterPSSCsvClass.cryFileName);
         }
 
-        private void ConvertPSS(FamilyData pstData, string fileName) {
+        private void ConvertPSS(FamilyData pssData, string fileName) {
             List<string> data = ReadDataFromCsv(fileName, true);
 
             //erste Zeile: Version der Datenbank
@@ -28,14 +28,14 @@ namespace BelveVik.Data {
             // field without a space throws IndexOutOfRangeException.
             string version = header.Split(';')[0].Split(' ')[1];
 
-            List<string> allValuesPST;
+            List<string> allValuesPSS;
             List<string> cleanedData;
 
-            allValuesPST = data.FindAll(FindFamily);
+            allValuesPSS = data.FindAll(FindFamily);
             // Only rows for this family reach here, and duplicates are dropped before filling, so
             // one entry remains per base order name.
-            cleanedData = RemoveDuplicates(allValuesPST);
-            Fill(pstData, cleanedData, version);
+            cleanedData = RemoveDuplicates(allValuesPSS);
+            Fill(pssData, cleanedData, version);
         }
 
         private List<String> RemoveDuplicates(List<String> data) {

@@ -417,7 +417,7 @@ namespace BelveVik.Report
             Points dolTorqueCurvePoints = selectedMotor.FindDOLTorqueCurvePoints();
             selectedMotor.GetMotorCurrentCurvePoints();
             Points torqueCurvePoints = selectedMotor.FindTorqueCurvePoints(dolTorqueCurvePoints);
-            GraphPoint rotGraphPoint = motorCurve.CalcTorqueCurves(dolTorqueCurvePoints, torqueCurvePoints, 
+            GraphPoint maxMotorCurvePoint = motorCurve.CalcTorqueCurves(dolTorqueCurvePoints, torqueCurvePoints, 
                                 selectedMotor.GetMinTorqueDOLAbsValue(), selectedMotor.GetMaxTorqueDOLAbsValue());
             motorCurve.DefineTorqueCurveDOL(true);
 
@@ -425,11 +425,11 @@ namespace BelveVik.Report
             motorCurve.DefineTorqueCurveAttributes(selectedMotor);
             motorCurve.DefineLegend();
 
-            Points testPoints = loads.GetLoadTypeCurvePoints(selectedLoad.LoadData.LoadCurveIndex);
+            Points loadCurvePoints = loads.GetLoadTypeCurvePoints(selectedLoad.LoadData.LoadCurveIndex);
 
             // The load curve is scaled with the graph point returned by CalcTorqueCurves, so the
             // motor curve must be calculated first.
-            loadCurve.DefineLoadCurve(testPoints, ProjectClass.PowerInService.Value, rotGraphPoint,true);
+            loadCurve.DefineLoadCurve(loadCurvePoints, ProjectClass.PowerInService.Value, maxMotorCurvePoint,true);
             motorCurve.DefineLabels();
             loadCurve.DefineLegend();
 

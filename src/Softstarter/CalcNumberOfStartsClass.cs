@@ -14,7 +14,7 @@ namespace BelveVik.Softstarter
         private CalcValuesClass  calcValues;
         private PauseAndRunTimeClass pauseAndRunTime;
         private CalcTemperaturesClass temperatureCalc;
-        private TemperatureRiseHeatsinkClass trhs;
+        private TemperatureRiseHeatsinkClass temperatureRiseHeatsink;
 
         private SoftstarterInputPropertiesType inputProperties;
         private SoftStarterOutputProperties outputProperties;
@@ -31,7 +31,7 @@ namespace BelveVik.Softstarter
         }
 
         public CalcNumberOfStartsClass( FamilyData familyData, SoftstarterInputPropertiesType inputProperties, SoftStarterOutputProperties outputProperties,
-            StartsPerHourList sphData, PauseAndRunTimeClass pauseAndRunTime, CalcTemperaturesClass temperatureCalc, TemperatureRiseHeatsinkClass trhs,
+            StartsPerHourList sphData, PauseAndRunTimeClass pauseAndRunTime, CalcTemperaturesClass temperatureCalc, TemperatureRiseHeatsinkClass temperatureRiseHeatsink,
             CalcValuesClass calcValues )
         {
             this.inputProperties    = inputProperties;
@@ -40,7 +40,7 @@ namespace BelveVik.Softstarter
             this.sphData            = sphData;
             this.pauseAndRunTime    = pauseAndRunTime;
             this.temperatureCalc    = temperatureCalc;
-            this.trhs               = trhs;
+            this.temperatureRiseHeatsink = temperatureRiseHeatsink;
             this.calcValues         = calcValues;
         }
 
@@ -63,9 +63,9 @@ namespace BelveVik.Softstarter
             while ( true )
             {
                 pauseAndRunTime.Calculate( numberOfStarts );
-                double DeltaTvjMax = temperatureCalc.Calculate( familyData.FamilyName, pauseAndRunTime, softStarter );
+                double deltaTvjMax = temperatureCalc.Calculate( familyData.FamilyName, pauseAndRunTime, softStarter );
 
-                int numberOfStartsFromDeltaValue = GetNoOfStartsFromDeltaValue( numberOfStarts, softStarter, DeltaTvjMax, sphData );
+                int numberOfStartsFromDeltaValue = GetNoOfStartsFromDeltaValue( numberOfStarts, softStarter, deltaTvjMax, sphData );
                 if ( numberOfStarts > numberOfStartsFromDeltaValue )
                 {
                     return ReturnSoftStarter( softStarter, numberOfStarts );
@@ -107,7 +107,7 @@ namespace BelveVik.Softstarter
         /// <param name="softStarter">The specigic softstarter being calculated for.</param>
         private void TemperatureRiseHeatsinkPTOTR( SoftStarterDataType softStarter )
         {
-            trhs.Calculate( softStarter );
+            temperatureRiseHeatsink.Calculate( softStarter );
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace BelveVik.Softstarter
         {
             // Max number of starts is 120
             int nextStartsPerHour = -1;
-            double deltaNextToShot  = -1;
+            double nextDelta  = -1;
             int indexToDeltaDeviceSize = familyData.StartsPerHourTableIndex - 1;
 
 
@@ -223,7 +223,7 @@ namespace BelveVik.Softstarter
                 if (i < sphData.StartsPerHour.Length - 1)
                 {
                     nextStartsPerHour = sphData.StartsPerHour[i + 1].StartsPerHour;
-                    deltaNextToShot = sphData.StartsPerHour[i + 1].DeltaTvj[indexToDeltaDeviceSize];
+                    nextDelta = sphData.StartsPerHour[i + 1].DeltaTvj[indexToDeltaDeviceSize];
                 }
 
                 // Let´s see if the actual point is the one to use
@@ -233,7 +233,7 @@ namespace BelveVik.Softstarter
                 }
 
                 // Let's see if we are within this point and the next and chose which one that is closest.
-                if (deltaTemp < delta && deltaTemp >= deltaNextToShot)
+                if (deltaTemp < delta && deltaTemp >= nextDelta)
                 {
                     return sph; // It was indeed the one
                 }

@@ -11,7 +11,7 @@ namespace BelveVik.Softstarter
         private const int CYCLES = 135;
         private const int CYCLES_TIMES_3 = 405;
 
-        private PauseAndRunTimeClass calcInput;
+        private PauseAndRunTimeClass pauseAndRunTime;
 
         public CalcTemperaturesClass(SoftstarterInputPropertiesType inputProperties, CalcValuesClass calcValues)
             : base(inputProperties, calcValues)
@@ -23,7 +23,7 @@ namespace BelveVik.Softstarter
         /// </summary>
         public double Calculate(string familyName, PauseAndRunTimeClass pauseAndRunTime, SoftStarterDataType softStarter)
         {
-            calcInput = pauseAndRunTime;
+            this.pauseAndRunTime = pauseAndRunTime;
             this.softStarter = softStarter;
 
             CalcTempRiseDuringStart(familyName);
@@ -111,11 +111,11 @@ namespace BelveVik.Softstarter
             if (calcValues.ThermalTimeConstant == 0)
             {
                 // A time constant of 0 would divide by zero, so 1.0 is used instead.
-                calcValues.TemperatureRise[timeValue - 1] = (calcValues.TemperatureRiseHeatsinkPTOTR - calcValues.TemperatureRise[timeValue - 2]) * (1 - System.Math.Exp(-1 * calcInput.RunTime / 1.0)) + calcValues.TemperatureRise[timeValue - 2];
+                calcValues.TemperatureRise[timeValue - 1] = (calcValues.TemperatureRiseHeatsinkPTOTR - calcValues.TemperatureRise[timeValue - 2]) * (1 - System.Math.Exp(-1 * pauseAndRunTime.RunTime / 1.0)) + calcValues.TemperatureRise[timeValue - 2];
             }
             else
             {
-                calcValues.TemperatureRise[timeValue - 1] = (calcValues.TemperatureRiseHeatsinkPTOTR - calcValues.TemperatureRise[timeValue - 2]) * (1 - System.Math.Exp(-1 * calcInput.RunTime / calcValues.ThermalTimeConstant)) + calcValues.TemperatureRise[timeValue - 2];
+                calcValues.TemperatureRise[timeValue - 1] = (calcValues.TemperatureRiseHeatsinkPTOTR - calcValues.TemperatureRise[timeValue - 2]) * (1 - System.Math.Exp(-1 * pauseAndRunTime.RunTime / calcValues.ThermalTimeConstant)) + calcValues.TemperatureRise[timeValue - 2];
             }
         }
 
@@ -125,11 +125,11 @@ namespace BelveVik.Softstarter
             // the rise.
             if (calcValues.ThermalTimeConstant == 0)
             {
-                calcValues.TemperatureRise[timeValue - 1] = calcValues.TemperatureRise[timeValue - 2] * System.Math.Exp(-1 * calcInput.PauseTime / 1.0);
+                calcValues.TemperatureRise[timeValue - 1] = calcValues.TemperatureRise[timeValue - 2] * System.Math.Exp(-1 * pauseAndRunTime.PauseTime / 1.0);
             }
             else
             {
-                calcValues.TemperatureRise[timeValue - 1] = calcValues.TemperatureRise[timeValue - 2] * System.Math.Exp(-1 * calcInput.PauseTime / calcValues.ThermalTimeConstant);
+                calcValues.TemperatureRise[timeValue - 1] = calcValues.TemperatureRise[timeValue - 2] * System.Math.Exp(-1 * pauseAndRunTime.PauseTime / calcValues.ThermalTimeConstant);
             }
         }
 
@@ -154,10 +154,10 @@ namespace BelveVik.Softstarter
             // ThyristorThermalRes[4]. A StartTime above 120 reads [13].
             int[] tempStartTimes = { 2, 5, 7, 10, 15, 20, 25, 30, 40, 50, 75, 100, 120 };
 
-            int closestStartTineIndex = 0;
-            for (; closestStartTineIndex < tempStartTimes.Length; closestStartTineIndex++)
+            int closestStartTimeIndex = 0;
+            for (; closestStartTimeIndex < tempStartTimes.Length; closestStartTimeIndex++)
             {
-                if (closestStartTineIndex + 1 == tempStartTimes.Length || inputProperties.StartTime <= tempStartTimes[closestStartTineIndex] || (inputProperties.StartTime > tempStartTimes[closestStartTineIndex] && inputProperties.StartTime <= tempStartTimes[closestStartTineIndex + 1]))
+                if (closestStartTimeIndex + 1 == tempStartTimes.Length || inputProperties.StartTime <= tempStartTimes[closestStartTimeIndex] || (inputProperties.StartTime > tempStartTimes[closestStartTimeIndex] && inputProperties.StartTime <= tempStartTimes[closestStartTimeIndex + 1]))
                 {
                     break;
                 }
@@ -165,7 +165,7 @@ namespace BelveVik.Softstarter
 
             // Absolute temperature is heat-sink rise + start loss × thyristor thermal resistance +
             // ambient.
-            CalcValues.TemperatureAfter[timeValue - 1] = CalcValues.TemperatureRise[timeValue - 1] + CalcValues.PowerLossDuringStart * SoftStarter.ThyristorThermalRes[closestStartTineIndex + 1] + InputProperties.AmbientTemperature;
+            CalcValues.TemperatureAfter[timeValue - 1] = CalcValues.TemperatureRise[timeValue - 1] + CalcValues.PowerLossDuringStart * SoftStarter.ThyristorThermalRes[closestStartTimeIndex + 1] + InputProperties.AmbientTemperature;
         }
 
         /// <summary>

@@ -162,7 +162,7 @@ namespace BelveVik.Softstarter
             WriteHistoryString(softStarters[index].Type, unsuitableText);
         }
 
-        private void WriteDebugString(FamilyData pstFamilyData, SoftStarterDataType SoftStarterDataType, string unsuitableText)
+        private void WriteDebugString(FamilyData familyData, SoftStarterDataType softStarter, string unsuitableText)
         {
             Console.WriteLine("The WriteDebugString is not implemented.");
         }
