@@ -2055,7 +2055,7 @@ namespace BelveVik
 							// Ratio of new to previous frequency: 50 to 60 Hz gives 1.2. Speed is
 							// rescaled with it, then the ratio is floored at 1. Going from 60 to
 							// 50 Hz rescales with 0.833 but leaves 1.
-							motors.FrequencyRatio = (decimal)ProjectClass.Frequency.Value / (decimal)frequencySavedValue.Value;
+							motors.FrequencyRatio = (decimal)ProjectClass.Frequency.Value / frequencySavedValue.Value;
 							motors.SelectedMotor.MotorData.RtdSpeed400 = MotorClass.GetMotorSpeed(motors.SelectedMotor.MotorData.RtdSpeed400, motors.FrequencyRatio);
 
 							if (motors.FrequencyRatio < 1)

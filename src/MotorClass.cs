@@ -80,7 +80,7 @@ namespace BelveVik
                 if (motorList.MotorData[i].MotorProperties.Poles == noOfPoles)
                 {
                     posInPolesList = i;
-                    motorRatedPower = (double)motorList.MotorData[i].MotorProperties.RtdPower;
+                    motorRatedPower = motorList.MotorData[i].MotorProperties.RtdPower;
 
                     // On the last entry both bounds are equal, so only codes 0, 1, 2 or -1 can
                     // come back.
@@ -90,7 +90,7 @@ namespace BelveVik
                     }
                     else
                     {
-                        nextMotorRatedPower = (double)motorList.MotorData[i + 1].MotorProperties.RtdPower;
+                        nextMotorRatedPower = motorList.MotorData[i + 1].MotorProperties.RtdPower;
                     }
 
                     int power = CheckClosestRatedPower(ratedPower, motorRatedPower, nextMotorRatedPower);
@@ -292,9 +292,9 @@ namespace BelveVik
             if(ProjectClass.Frequency == null)
                 throw new ApplicationException("Frequency value not set!");
             
-            double speedAtNewFrequency = (double)speed;
+            double speedAtNewFrequency = speed;
 
-            speedAtNewFrequency = (double)((decimal)speed * ratio);
+            speedAtNewFrequency = (double)(speed * ratio);
 
             // The product is taken in decimal, then rounded half away from zero. Example: 1455 *
             // 0.5 = 727.5 gives 728.

@@ -65,7 +65,7 @@ namespace BelveVik.Data
                 {
                     // Values are scaled by 100 and rounded to even, e.g. 0.455 becomes 46 and
                     // 0.445 becomes 44.
-                    motorTorqueList[index].Values[j] = (int)Math.Round((double)(ToDouble(temp) * 100), 0, MidpointRounding.ToEven);
+                    motorTorqueList[index].Values[j] = (int)Math.Round(ToDouble(temp) * 100, 0, MidpointRounding.ToEven);
                     j++;
                 }
                 // The last point is always forced to 100, replacing whatever the file held there.

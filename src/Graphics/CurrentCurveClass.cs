@@ -40,15 +40,15 @@ namespace BelveVik.Graphics
 
             // Index NumberOfPoints is the extra closing point, so the cross-x line drops from the
             // end of the curve to the bottom of the plot, shifted right by one padding.
-            Point p = new Point((int)dolpcPoints[StaticClass.NumberOfPoints].X, (int)dolpcPoints[StaticClass.NumberOfPoints].Y);
-            Point p2 = new Point((int)dolpcPoints[StaticClass.NumberOfPoints].X + PADDING, (int)yMin);
+            Point p = new Point(dolpcPoints[StaticClass.NumberOfPoints].X, (int)dolpcPoints[StaticClass.NumberOfPoints].Y);
+            Point p2 = new Point(dolpcPoints[StaticClass.NumberOfPoints].X + PADDING, (int)yMin);
             lines.AddLine("CROSS-X LINE", p, p2, crossXpenSS);
 
             //Text
-            Point tp = new Point((int)dolpcPoints[0].X + PADDING, (int)(dolpcPoints[0].Y) - 2 * PADDING);
+            Point tp = new Point(dolpcPoints[0].X + PADDING, (int)(dolpcPoints[0].Y) - 2 * PADDING);
             texts.AddText("STARTING CURRENT", ratedStartingCurrent.ToString("0.0"), tp, Brushes.Black);
 
-            Point tp2 = new Point((int)sspcPoints[0].X + PADDING, (int)sspcPoints[0].Y + PADDING);
+            Point tp2 = new Point(sspcPoints[0].X + PADDING, (int)sspcPoints[0].Y + PADDING);
             texts.AddText("STARTING CURRENT WITH SOFTSTARTER", ratedStartingCurrentWithSoftstarter.ToString("0.0"), tp2, Brushes.Black);
 
             Refresh();

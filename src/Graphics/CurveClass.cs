@@ -84,7 +84,7 @@ namespace BelveVik.Graphics
             // Screen y grows downward, so yMax is the smaller pixel value (top of the plot) and
             // yMin the larger (bottom). Example: height 200 gives yMax 32 and yMin 192.
             yMax = 4 * PADDING;
-            yMin = (double)height - PADDING;
+            yMin = height - PADDING;
 
             DefineSystemOfCoordinate();
         }

@@ -119,7 +119,7 @@ namespace BelveVik.Graphics
             double loadCurveEstimatedDistance = yDistancePerPercent * powerInService;
             double calcYMax = yMaxHitPoint + (yDistanceToXAxis - loadCurveEstimatedDistance);
 
-            double calcYDistance = (((double)yMin) - ((double)calcYMax)) / 100.0;
+            double calcYDistance = (yMin - calcYMax) / 100.0;
 
             for (int i = 0; i < StaticClass.NumberOfPoints; i++)
             {

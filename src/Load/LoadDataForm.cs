@@ -51,7 +51,7 @@ namespace BelveVik.Load
             this.loadProperties.MomentOfInertiaJrot = this.motors.SelectedMotor.MotorData.Jrot;
             this.loadProperties.MotorSpeed = this.motors.SelectedMotor.MotorData.RtdSpeed400;
 
-            this.loadProperties.MomentOfInertiaLoadShaft = (double)(ProjectClass.LoadShaft.Value);
+            this.loadProperties.MomentOfInertiaLoadShaft = ProjectClass.LoadShaft.Value;
 
             if (loads.SelectedLoad != null)
             {

@@ -32,7 +32,7 @@ namespace BelveVik.PropertyGridProperties
 
         protected override ResourceManager ResourceManager
         {
-            get { return ((ResourceManager)(LoadDataFormTexts.ResourceManager)); }
+            get { return LoadDataFormTexts.ResourceManager; }
         }
 
         [Category("MomentOfInertia")]
@@ -107,10 +107,10 @@ namespace BelveVik.PropertyGridProperties
             }
             // J_motor = (n_load/n_motor)^2 * J_load. For example, 750 and 1500 rpm with J_load 4
             // give 0.25*4 = 1.0. With Jrot 0.5 the total is 1.5.
-            MomentOfInertiaMotorShaft = StaticClass.MathPower((double)loadSpeed / (double)MotorSpeed, 2) * MomentOfInertiaLoadShaft;
+            MomentOfInertiaMotorShaft = StaticClass.MathPower((double)loadSpeed / MotorSpeed, 2) * MomentOfInertiaLoadShaft;
             MomentOfInertiaTotalShaft = Math.Round(MomentOfInertiaJrot + MomentOfInertiaMotorShaft, 3);
             // Shows "1 : 0.50" for 750/1500. The decimal separator follows the current culture.
-            GearRatio = "1 : " + ((double)LoadSpeed / (double)MotorSpeed).ToString("0.00");
+            GearRatio = "1 : " + ((double)LoadSpeed / MotorSpeed).ToString("0.00");
         }
 
         #endregion

@@ -318,7 +318,7 @@ namespace BelveVik.PropertyGridProperties
 			// Example: 50 Hz and 4 poles give 1500 rpm, 60 Hz and 4 poles give 1800 rpm.
 			int speedOnNoLoad = (int)Math.Round(frequency/50f * (6000f / noOfPoles), MidpointRounding.ToEven);
 
-			double speedRatio = (double)ratedSpeed / (double)speedOnNoLoad;
+			double speedRatio = (double)ratedSpeed / speedOnNoLoad;
 			// Slip in whole percent of synchronous speed. Example: 1450 rpm against 1500 rpm is
 			// 0.9667, which rounds to 97, so slip is 3. Exact halves round to even.
 			int slip = (100 - (int)Math.Round(speedRatio * 100, MidpointRounding.ToEven));

@@ -275,7 +275,7 @@ namespace BelveVik.Softstarter
         /// <param name="noOfStarts">The numbers of stars per hour for the softstarter.</param>
         private int ReturnSoftStarter( SoftStarterDataType softStarter, int noOfStarts )
         {
-            softStarter.CalculatedNumberOfStarts = (int)Math.Min(noOfStarts, pauseAndRunTime.MaxNumberOfStarts);
+            softStarter.CalculatedNumberOfStarts = Math.Min(noOfStarts, pauseAndRunTime.MaxNumberOfStarts);
 
             if ( 120 == softStarter.CalculatedNumberOfStarts)
             {
