@@ -265,7 +265,7 @@ namespace BelveVik
                 for (int i = 0; i < 11; i++)
                 {
                     int remainder;
-                    int divResult = Math.DivRem((int)Math.Round((speedAt60Hz + i), MidpointRounding.ToEven), 5, out remainder);
+                    Math.DivRem((int)Math.Round((speedAt60Hz + i), MidpointRounding.ToEven), 5, out remainder);
                     if (remainder == 0)
                     {
                         return (int)Math.Round(speedAt60Hz + i, MidpointRounding.ToEven);
@@ -292,9 +292,7 @@ namespace BelveVik
             if(ProjectClass.Frequency == null)
                 throw new ApplicationException("Frequency value not set!");
             
-            double speedAtNewFrequency = speed;
-
-            speedAtNewFrequency = (double)(speed * ratio);
+            double speedAtNewFrequency = (double)(speed * ratio);
 
             // The product is taken in decimal, then rounded half away from zero. Example: 1455 *
             // 0.5 = 727.5 gives 728.
@@ -316,9 +314,7 @@ namespace BelveVik
 
             // Current scales inversely with voltage and is rounded to 0.1 A. Example: 20 A at 400
             // V becomes 20*400/690 = 11.59, rounded to 11.6 at 690 V.
-            double I = Math.Round(ratedCurrent * (400 / (float)ProjectClass.MainVoltage.Value), 1);
-
-            return (double)I;
+            return Math.Round(ratedCurrent * (400 / (float)ProjectClass.MainVoltage.Value), 1);
         }
 
 
@@ -333,12 +329,9 @@ namespace BelveVik
             if (ProjectClass.Frequency == null)
                 throw new ApplicationException("Frequency value not set!");
 
-            double motorTorqueReCalc = torque;
-                // T = 30000*P/(π*n), with power in kW and speed in rpm. Example: 11 kW at 1460 rpm
-                // gives about 71.95. The torque argument never reaches the result.
-                motorTorqueReCalc = (30000 * power) / (Math.PI * speed);
-
-            return motorTorqueReCalc;
+            // T = 30000*P/(π*n), with power in kW and speed in rpm. Example: 11 kW at 1460 rpm
+            // gives about 71.95. The torque argument never reaches the result.
+            return (30000 * power) / (Math.PI * speed);
         }
     }
 }

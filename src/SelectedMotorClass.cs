@@ -229,8 +229,7 @@ namespace BelveVik
 			//Schleppendpunkt berechnen
 			for (int iNo1 = iNo; iNo1 < StaticClass.NumberOfPoints; iNo1++)
 			{
-				m1 = oTorqueP[iNo1].Y + System.Math.Round((m2 * iNo1) + k, System.MidpointRounding.ToEven);
-				y = m1;
+				y = oTorqueP[iNo1].Y + System.Math.Round((m2 * iNo1) + k, System.MidpointRounding.ToEven);
 				motorTorqueCurvePoints.Add (new GraphPoint (x, y));
 				x += StaticClass.NumberOfXAxisTicks;
 			}
@@ -598,24 +597,20 @@ namespace BelveVik
 		#region New currVal definition
 		public double GetNewRelativeStartingCurrent (double maxNewTorque)
 		{
-			double curr = GetStartingCurrent(maxNewTorque);
 			// Divides by the last DOL point, which GetMotorCurrentValues pins to rated current.
-			curr = curr / this.CurrentDOLAbsValues[StaticClass.NumberOfPoints - 1];
-			return curr;
+			return GetStartingCurrent(maxNewTorque) / this.CurrentDOLAbsValues[StaticClass.NumberOfPoints - 1];
 		}
 		
 		public double GetStartingCurrent (double relativeStartingTorque)
 		{
 			// Inverse of the square law: I = I_DOL0*sqrt(T/T_DOL0). Needs the torque and current
 			// lists to be filled first.
-			double curr = System.Math.Sqrt((relativeStartingTorque / this.torqueDOLAbsValues[0])) * this.CurrentDOLAbsValues[0];
-			return curr;
+			return System.Math.Sqrt((relativeStartingTorque / this.torqueDOLAbsValues[0])) * this.CurrentDOLAbsValues[0];
 		}
 
 		public double GetAbsoluteStartingTorque (double newRelativeStartingTorque)
 		{
-			double newAbsTorque = selectedMotor.MotorProperties.RtdTn * newRelativeStartingTorque;
-			return newAbsTorque;
+			return selectedMotor.MotorProperties.RtdTn * newRelativeStartingTorque;
 		}
 
 		#endregion

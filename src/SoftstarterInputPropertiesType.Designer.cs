@@ -133,9 +133,7 @@ namespace BelveVik {
 
         public object Clone()
         {
-            object tmpObject = this.MemberwiseClone();
-
-            return tmpObject;
+            return this.MemberwiseClone();
         }
 
     }

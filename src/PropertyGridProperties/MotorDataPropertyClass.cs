@@ -321,9 +321,7 @@ namespace BelveVik.PropertyGridProperties
 			double speedRatio = (double)ratedSpeed / speedOnNoLoad;
 			// Slip in whole percent of synchronous speed. Example: 1450 rpm against 1500 rpm is
 			// 0.9667, which rounds to 97, so slip is 3. Exact halves round to even.
-			int slip = (100 - (int)Math.Round(speedRatio * 100, MidpointRounding.ToEven));
-
-			return slip;
+			return 100 - (int)Math.Round(speedRatio * 100, MidpointRounding.ToEven);
 		}
 		/// <summary>
 		/// Every editable setter ends here, so one edit writes all fields back to the motor and

@@ -59,8 +59,7 @@ namespace BelveVik.PropertyGridProperties
 
         private string GetResourceString(string key)
         {
-            string s = ResourceManager.GetString(key);
-            return s;
+            return ResourceManager.GetString(key);
         }
 
         #endregion

@@ -60,10 +60,9 @@ namespace BelveVik.Report
             this.isDefaultMotorSelected = motors.IsDefaultMotorSelected;
 
             // get load type form resource file
-            string typeOfLoad = MainFormTexts.ResourceManager.GetString(StaticClass.TypeOfLoadResourcePrefix + typeOfLoadKey.Replace(" ", ""));
             // ResourceManager.GetString returns null for an unknown key, and the report then shows
             // an empty load type.
-            typeOfLoadName = typeOfLoad;
+            typeOfLoadName = MainFormTexts.ResourceManager.GetString(StaticClass.TypeOfLoadResourcePrefix + typeOfLoadKey.Replace(" ", ""));
 
             InitWord();
         }
@@ -207,8 +206,7 @@ namespace BelveVik.Report
         /// </summary>
         private string GetAppVersion()
         {
-            string strVersion = Application.ProductVersion;
-            return strVersion;
+            return Application.ProductVersion;
         }
 
         /// <summary>

@@ -194,9 +194,7 @@ namespace BelveVik.Softstarter
             // drop over the last run and pause, so TemperatureAfter needs at least 405 entries.
             double deltaAfterStart = CalcValues.TemperatureAfter[402]; // At t = 403
             double deltaAfterOneCycle = CalcValues.TemperatureAfter[404]; // At t = 405
-            double deltaTemp = deltaAfterStart - deltaAfterOneCycle;
-
-            return deltaTemp;
+            return deltaAfterStart - deltaAfterOneCycle;
         }
     }
 }

@@ -488,8 +488,7 @@ namespace BelveVik.Softstarter
             {
                 // If PeriodLength has reached then calculate Sigma
                 m = (int)Math.Round((double)i / r, MidpointRounding.ToEven);
-                int x = m % 32;
-                if (x == 0)
+                if (m % 32 == 0)
                 {
                     // Calculate Sigma
                     Suh = b2 * Suh + b1 * Sigma;
