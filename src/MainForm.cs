@@ -1322,7 +1322,7 @@ namespace BelveVik
 			typeOfLoadComboBox.DisplayMember = "Value";
 			typeOfLoadComboBox.ValueMember = "Key";
 
-			ProjectClass.RelativeStartingCurrent = 4.0;
+			ProjectClass.RelativeStartingCurrent = StaticClass.DefaultRelativeStartingCurrent;
 			relativeCurrentTextBox.Text = ProjectClass.RelativeStartingCurrent.Value.ToString();
 
 			softStartersData.Load();
@@ -1476,7 +1476,7 @@ namespace BelveVik
 					return false;			// The motor will not run-out to the end of acceleration
 
 			if (ProjectClass.StartingTime != null)
-				if (ProjectClass.StartingTime.Value > 120)
+				if (ProjectClass.StartingTime.Value > StaticClass.MaxStartingTime)
 					return false;			// Starting time is so long that the motor thermal withstand is doubtful
 
 			return true;

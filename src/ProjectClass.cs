@@ -9,7 +9,7 @@ namespace BelveVik
         static private int? powerInService = 100;
         static private int? ambientTemperature = 40;
         static private int? maxAltitude = 1000;
-        static private double? relativeStartingCurrent = 4.0;
+        static private double? relativeStartingCurrent = StaticClass.DefaultRelativeStartingCurrent;
         static private double? ratedPower = 11.0;
         static private int? numberOfPoles = 4;
         static private double? loadShaft = 0;

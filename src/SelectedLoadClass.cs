@@ -67,8 +67,8 @@ namespace BelveVik
         #region Internal methods
 
         /// <summary>
-        /// Needs at least 21 torque values and NumberOfPoints curve points. Curve Y is taken as a
-        /// percentage of entry 20 and then of PowerInService. For example, Y 50, entry 200 and
+        /// Needs NumberOfPoints torque values and curve points. Curve Y is taken as a percentage of
+        /// the last torque value and then of PowerInService. For example, Y 50, entry 200 and
         /// power 80 give 50*200/100*80/100 = 80.
         /// </summary>
         internal void SetLoadAbsValues(List<double> torqueAbsValues)
@@ -78,7 +78,7 @@ namespace BelveVik
             
             for (int i = 0; i < StaticClass.NumberOfPoints; i++)
             {
-                LoadAbsValues.Add(points[i].Y * torqueAbsValues[20] / 100 * ProjectClass.PowerInService.Value / 100);
+                LoadAbsValues.Add(points[i].Y * torqueAbsValues[StaticClass.NumberOfPoints - 1] / 100 * ProjectClass.PowerInService.Value / 100);
             }
         }
 

@@ -424,15 +424,15 @@ namespace BelveVik
 
 		/// <summary>
 		/// Rescales the limited-current torque so that its last point is 100 %. Each point is
-		/// capped at the DOL curve pDOL. Expects 21 points: index 20 is the last one.
+		/// capped at the DOL curve pDOL. Expects NumberOfPoints points.
 		/// </summary>
 		public Points FindTorqueCurvePoints (Points pDOL)
 		{
-			Points motorTorqueCurvePoints = new Points (21);
+			Points motorTorqueCurvePoints = new Points (StaticClass.NumberOfPoints);
 			GetMotorTorqueAbsValues();
 			// Rounded to one decimal, in the same way as the rated current.
 			newAbsoluteStartingTorque = System.Convert.ToDouble (this.torqueAbsValues[0].ToString ("0.0"));
-			double xfak = 100 / torqueAbsValues[20];
+			double xfak = 100 / torqueAbsValues[StaticClass.NumberOfPoints - 1];
 
 			int x = 0;
 			double y1;
@@ -549,9 +549,8 @@ namespace BelveVik
 			{
 				// Betriebspunkte umrechnen
 				tempM[i] = this.torqueAbsValues[i] - (loadAbsValues[i] * powerService);
-				// Speed at point i is i/20 of rated speed, converted to rad/s. This assumes 21
-				// points.
-				omegaMkt[i] = ((nOfSpeeds / 20) * i / 60) * 2 * System.Math.PI;
+				// Speed at point i is i/(NumberOfPoints - 1) of rated speed, converted to rad/s.
+				omegaMkt[i] = ((nOfSpeeds / (StaticClass.NumberOfPoints - 1)) * i / 60) * 2 * System.Math.PI;
 				
 				// Terminal voltage at point i is U times the ratio of limited current to DOL
 				// current.

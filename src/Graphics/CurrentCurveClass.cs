@@ -123,10 +123,9 @@ namespace BelveVik.Graphics
                 ssP[i].Y = Math.Round((maxCurrent - ssP[i].Y) * scaleFactor, MidpointRounding.ToEven) + yMax;
 
             }
-            // The fixed indices 20 and 21 assume NumberOfPoints is 21; they pin the closing point
-            // level with the last real point.
-            dolP[21].Y = dolP[20].Y;
-            ssP[21].Y = ssP[20].Y;
+            // The closing point is pinned level with the last real point.
+            dolP[StaticClass.NumberOfPoints].Y = dolP[StaticClass.NumberOfPoints - 1].Y;
+            ssP[StaticClass.NumberOfPoints].Y = ssP[StaticClass.NumberOfPoints - 1].Y;
         }
 
         public override void Paint(System.Drawing.Graphics g, bool clearScreen)

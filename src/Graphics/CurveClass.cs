@@ -148,7 +148,7 @@ namespace BelveVik.Graphics
         /// </summary>
         protected Points FindXPoints(Points points)
         {
-            Points xPoints = new Points(21);
+            Points xPoints = new Points(StaticClass.NumberOfPoints);
             int x = PADDING;
             xPoints.Clear();
 

@@ -80,10 +80,10 @@ namespace BelveVik.Graphics
             // Move points to the hitpoint
             Points calcLoadPoints = FindXPoints(loadPoints);
 
-            // diff is always 8, and powerInService / 100 is integer division. Below 100 % the last
-            // X is hitPoint.X + 8; from 100 to 199 % it is hitPoint.X.
-            double diff = hitPoint.X + 8 - hitPoint.X;           
-            double compareValue = hitPoint.X + 8 - (diff * (powerInService / 100));
+            // diff is always PADDING, and powerInService / 100 is integer division. Below 100 % the
+            // last X is hitPoint.X + PADDING; from 100 to 199 % it is hitPoint.X.
+            double diff = hitPoint.X + PADDING - hitPoint.X;           
+            double compareValue = hitPoint.X + PADDING - (diff * (powerInService / 100));
             // Index NumberOfPoints is one past the scaled range, so the point list holds
             // NumberOfPoints + 1 entries.
             calcLoadPoints[StaticClass.NumberOfPoints].X = (int)compareValue;
@@ -126,14 +126,14 @@ namespace BelveVik.Graphics
                 calcLoadPoints[i].Y = yMin - Convert.ToInt32(calcLoadPoints[i].Y * calcYDistance);
             }
 
-            // The last point copies the Y of index 20, so at least 21 points are needed.
-            calcLoadPoints[StaticClass.NumberOfPoints].Y = calcLoadPoints[20].Y;
+            // The appended point copies the Y of the last regular point.
+            calcLoadPoints[StaticClass.NumberOfPoints].Y = calcLoadPoints[StaticClass.NumberOfPoints - 1].Y;
             return calcLoadPoints;
         }
 
         public void DefineHundredPercentLine()
         {
-            hundredPercentLine = new HundredPercentLineClass(8, width);
+            hundredPercentLine = new HundredPercentLineClass(PADDING, width);
         }
 
         internal void RemoveLoadCurve()

@@ -56,7 +56,7 @@ namespace BelveVik.Graphics
             
             bezier.AddBezier("DOLTORQUE", torquePointsDOL, dolLineColor, lineWidthForm, lineStyle);
             Point point1 = new Point(torquePointsDOL[StaticClass.NumberOfPoints].X, (int)(torquePointsDOL[StaticClass.NumberOfPoints].Y));
-            Point point2 = new Point(torquePointsDOL[StaticClass.NumberOfPoints].X + 8, (int)yMin);
+            Point point2 = new Point(torquePointsDOL[StaticClass.NumberOfPoints].X + PADDING, (int)yMin);
 
             if (isVirtualCurve)
             {
@@ -74,17 +74,17 @@ namespace BelveVik.Graphics
 
         public void DefineTorqueCurveAttributes(SelectedMotorClass selectedMotor)
         {
-            Point point1 = new Point(torquePointsDOL[StaticClass.NumberOfPoints].X - 8, ratedTorqueY);
-            Point point2 = new Point(torquePointsDOL[StaticClass.NumberOfPoints].X + 8, ratedTorqueY);
+            Point point1 = new Point(torquePointsDOL[StaticClass.NumberOfPoints].X - PADDING, ratedTorqueY);
+            Point point2 = new Point(torquePointsDOL[StaticClass.NumberOfPoints].X + PADDING, ratedTorqueY);
 
             lines.AddLine("WORKING POINT", point1, point2, workingLinePen);
 
-            Point startingTorquePoint = new Point(torquePointsDOL[0].X + 8, (int)(torquePointsDOL[0].Y) - 16);
+            Point startingTorquePoint = new Point(torquePointsDOL[0].X + PADDING, (int)(torquePointsDOL[0].Y) - 16);
             texts.AddText("RATED STARTING TORQUE", (selectedMotor.MotorData.RtdTst400).ToString("0.0"), startingTorquePoint, Brushes.Black);
 
             // MaxTorqueIndex must be at least 1, because the label's height comes from the point
             // before it.
-            Point maxStartingTorquePoint = new Point(8 + (sliceSize) * selectedMotor.MaxTorqueIndex, (int)(torquePointsDOL[selectedMotor.MaxTorqueIndex - 1].Y) - 8);
+            Point maxStartingTorquePoint = new Point(PADDING + (sliceSize) * selectedMotor.MaxTorqueIndex, (int)(torquePointsDOL[selectedMotor.MaxTorqueIndex - 1].Y) - 8);
             texts.AddText("MAXIMUM RATED STARTING TORQUE", (selectedMotor.MotorData.RtdTmax400).ToString("0.0"), maxStartingTorquePoint, Brushes.Black);
 
             // This needs at least 18 curve points.
@@ -97,7 +97,7 @@ namespace BelveVik.Graphics
         public void DefineTorqueCurve()
         {
             Point point1 = new Point(torquePointsDOL[StaticClass.NumberOfPoints].X, (int)(torquePointsDOL[StaticClass.NumberOfPoints].Y));
-            Point point2 = new Point(torquePointsDOL[StaticClass.NumberOfPoints].X + 8, (int)yMin);
+            Point point2 = new Point(torquePointsDOL[StaticClass.NumberOfPoints].X + PADDING, (int)yMin);
 
             bezier.AddBezier("TORQUE", torquePoints, nmlLineColor, lineWidthForm, BezierClass.LineStyles.Solid);
             lines.AddLine("CROSS-X LINE WITH SS", point1, point2, crossXpenSS);
@@ -107,7 +107,7 @@ namespace BelveVik.Graphics
 
         /// <summary>
         /// Returns the DOL point appended after the regular points. That point repeats the height
-        /// of point 20.
+        /// of the last regular point.
         /// </summary>
         public GraphPoint CalcTorqueCurves(Points dolPoints, Points points, double motorAbsMin, double motorAbsMax)
         {
@@ -212,9 +212,9 @@ namespace BelveVik.Graphics
                 newpoints.Add(gp1);
                 newpointsss.Add(gp2);
             }
-            // The fixed index 20 requires NumberOfPoints to be at least 21.
-            newpoints.Add(new GraphPoint(dolPoints[20].X, newpoints[20].Y));
-            newpointsss.Add(new GraphPoint(points[20].X, newpointsss[20].Y));
+            // The appended point repeats the last regular point.
+            newpoints.Add(new GraphPoint(dolPoints[StaticClass.NumberOfPoints - 1].X, newpoints[StaticClass.NumberOfPoints - 1].Y));
+            newpointsss.Add(new GraphPoint(points[StaticClass.NumberOfPoints - 1].X, newpointsss[StaticClass.NumberOfPoints - 1].Y));
 
             return pointList;
         }
